@@ -1,0 +1,178 @@
+namespace WebServices100.Proxy
+{
+    using System;
+    using System.ServiceModel;
+    using System.ServiceModel.Description;
+    using WebServices100.Model.DataContract;
+    using WebServices100.ServiceContracts.ServiceContract;
+    using System.ServiceModel.Channels;
+    using System.ServiceModel.Web;
+    using WebServices100.Proxy.Helpers;
+    using System.IO;
+
+    /// <summary>
+    /// Builds WCF client channels for the service proxies, sharing one set of binding timeouts and
+    /// size quotas.
+    /// </summary>
+    internal class ClientHelper
+    {
+        #region Singleton
+        private static ClientHelper instance = null;
+        private static readonly object padlock = new object();
+
+        /// <summary>
+        /// Double-checked lock: the outer null test skips locking after creation, and the inner
+        /// test stops two threads that both passed the outer test from each creating an instance.
+        /// </summary>
+        public static ClientHelper Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    lock (padlock)
+                    {
+                        if (instance == null)
+                        {
+                            instance = new ClientHelper();
+                        }
+                    }
+                }
+                return instance;
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// This overload takes no binding or address, so the endpoint must come from configuration
+        /// for type T.
+        /// </summary>
+        public T Createchannel<T>()
+        {
+            ChannelFactory<T> channel = new ChannelFactory<T>();
+            return channel.CreateChannel();
+        }
+
+        public T Createchannel<T>(string address, string token = "")
+        {
+            return PrivateCreateChannel<T>(address, token, GetBasicHttpBinding());
+        }
+
+        public T CreatechannelStreamed<T>(string address, string token = "")
+        {
+            return PrivateCreateChannel<T>(address, token, GetBasicHttpBindingStreamed());
+        }
+
+        private T PrivateCreateChannel<T>(string address, string token, BasicHttpBinding httpBinding)
+        {
+            // Trailing slashes are collapsed to exactly one so the relative path below is appended
+            // to the full base path; without a final slash, Uri resolution would replace the last
+            // path segment instead.
+            address = address.TrimEnd(new char[] { '/' }) + "/";
+            var uriAdresse = new Uri(new Uri(address), Path.Combine(typeof(T).Name.Substring(1), "soap"));
+            ChannelFactory<T> channel = new ChannelFactory<T>(httpBinding, uriAdresse.ToString());
+            
+            // A null or empty token adds no behavior, so no token is sent at all.
+            if (!string.IsNullOrEmpty(token))
+                channel.Endpoint.EndpointBehaviors.Add(new TokenEndpointBehavior(token));
+            
+            // Each call builds a new ChannelFactory; the factory is not cached or closed here.
+            return channel.CreateChannel();
+        }
+
+        /// <summary>
+        /// Open and close are capped at one minute; send and receive allow ten minutes each for
+        /// long calls.
+        /// </summary>
+        private static TimeSpan CloseTimeout = TimeSpan.FromMinutes(sbyte.Parse("1"));
+        private static TimeSpan OpenTimeout = TimeSpan.FromMinutes(sbyte.Parse("1"));
+        private static TimeSpan ReceiveTimeout = TimeSpan.FromMinutes(sbyte.Parse("10"));
+        private static TimeSpan SendTimeout = TimeSpan.FromMinutes(sbyte.Parse("10"));
+
+        private BasicHttpBinding GetBasicHttpBinding()
+        {
+            // Message size, buffer pool and reader quotas are raised to Int32.MaxValue so large
+            // lists and long strings are not rejected. MaxDepth stays at 32 nested elements.
+            return new BasicHttpBinding()
+            {
+                CloseTimeout = ClientHelper.CloseTimeout,
+                OpenTimeout = ClientHelper.OpenTimeout,
+                ReceiveTimeout = ClientHelper.ReceiveTimeout,
+                SendTimeout = ClientHelper.SendTimeout,
+                BypassProxyOnLocal = false,
+                HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
+                MaxBufferPoolSize = 2147483647,
+                MaxReceivedMessageSize = 2147483647,
+                TextEncoding = System.Text.Encoding.UTF8,
+                ReaderQuotas = {
+                MaxDepth = 32,
+                MaxArrayLength = 2147483647,
+                MaxStringContentLength = 2147483647,
+                MaxBytesPerRead = 2147483647,
+                MaxNameTableCharCount = 2147483647
+                }
+            };
+        }
+
+        /// <summary>
+        /// Same limits as the buffered binding, but with streamed transfer. TextEncoding is not set
+        /// here, so the binding default applies.
+        /// </summary>
+        private BasicHttpBinding GetBasicHttpBindingStreamed()
+        {
+            return new BasicHttpBinding()
+            {
+                CloseTimeout = ClientHelper.CloseTimeout,
+                OpenTimeout = ClientHelper.OpenTimeout,
+                ReceiveTimeout = ClientHelper.ReceiveTimeout,
+                SendTimeout = ClientHelper.SendTimeout,
+                BypassProxyOnLocal = false,
+                HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
+                MaxBufferPoolSize = 2147483647,
+                MaxReceivedMessageSize = 2147483647,
+                TransferMode = TransferMode.Streamed,
+                ReaderQuotas = {
+                MaxDepth = 32,
+                MaxArrayLength = 2147483647,
+                MaxStringContentLength = 2147483647,
+                MaxBytesPerRead =2147483647,
+                MaxNameTableCharCount = 2147483647
+                }
+            };
+
+        }
+
+        private static WebHttpBinding GetWebHttpBindingStreamed()
+        {
+            return new WebHttpBinding()
+            {
+                CloseTimeout = ClientHelper.CloseTimeout,
+                OpenTimeout = ClientHelper.OpenTimeout,
+                ReceiveTimeout = ClientHelper.ReceiveTimeout,
+                SendTimeout = ClientHelper.SendTimeout,
+                HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
+                MaxBufferPoolSize = 2147483647,
+                MaxReceivedMessageSize = 2147483647,
+                TransferMode = TransferMode.Streamed,
+                ReaderQuotas = {
+                MaxDepth = 32,
+                MaxArrayLength = 2147483647,
+                MaxStringContentLength = 2147483647,
+                MaxBytesPerRead =2147483647,
+                MaxNameTableCharCount = 2147483647
+                }
+            };
+        }
+
+        private static WebHttpBehavior GetWebHttpBehavior()
+        {
+            return new WebHttpBehavior()
+            {
+                DefaultOutgoingRequestFormat = WebMessageFormat.Xml,
+                DefaultOutgoingResponseFormat = WebMessageFormat.Xml,
+                DefaultBodyStyle=WebMessageBodyStyle.Bare
+            };
+        }
+
+    }
+}

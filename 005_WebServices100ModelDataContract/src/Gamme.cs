@@ -1,0 +1,124 @@
+namespace WebServices100.Model.DataContract
+{
+	using System;
+	using System.Runtime.Serialization;
+	using System.ComponentModel;
+	using System.Threading;
+	
+	/// <summary>
+	/// Range entry with a short identifier and a label, serialized in order 0 then 1.
+	/// </summary>
+	[DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
+	public class Gamme : INotifyPropertyChanged
+	{
+		[DataMember(Order = 0)]
+		        public short Id
+		        {
+		            get
+		            {
+		                return this.id;
+		            }
+		            set
+		            {
+		                var self = this;
+		                // Same id returns early, so no PropertyChanged is raised.
+		                if (this.id == value)
+		                {
+		                    return;
+		                }
+		
+		                this.id = value;
+		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Id)));
+		            }
+		        }
+		
+		[DataMember(Order = 1)]
+		        public string Intitule
+		        {
+		            get
+		            {
+		                return this.intitule;
+		            }
+		            set
+		            {
+		                var self = this;
+		                // Ordinal comparison: any character difference, case included, raises
+		                // PropertyChanged.
+		                if (string.Equals(this.intitule, value, StringComparison.Ordinal))
+		                {
+		                    return;
+		                }
+		
+		                this.intitule = value;
+		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Intitule)));
+		            }
+		        }
+		
+		protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+		{
+			// Local copy guards against a concurrent unsubscribe emptying the field before the
+			// call.
+			var changed = this.propertyChanged;
+			if (changed == null)
+			{
+				return;
+			}
+			changed(this, eventArgs);
+		}
+		
+		private short id;
+		
+		private string intitule;
+		
+		/// <summary>
+		/// Subscribers are excluded from serialization.
+		/// </summary>
+		[field: NonSerialized]
+		private PropertyChangedEventHandler propertyChanged;
+		
+		public event PropertyChangedEventHandler PropertyChanged
+		{
+			add
+			{
+				// Compare-and-swap loop retries until the combined delegate is stored over the
+				// same snapshot it was built from.
+				var oldHandler = this.propertyChanged;
+				PropertyChangedEventHandler lastHandler;
+				do
+				{
+					lastHandler = oldHandler;
+					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)global::System.Delegate.Combine(lastHandler, value);
+					oldHandler = Interlocked.CompareExchange(ref this.propertyChanged, newHandler, lastHandler);
+				}
+				while (!object.ReferenceEquals(oldHandler, lastHandler));
+			}
+			remove
+			{
+				// Same compare-and-swap retry as add, using Delegate.Remove.
+				var oldHandler = this.propertyChanged;
+				PropertyChangedEventHandler lastHandler;
+				do
+				{
+					lastHandler = oldHandler;
+					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)global::System.Delegate.Remove(lastHandler, value);
+					oldHandler = Interlocked.CompareExchange(ref this.propertyChanged, newHandler, lastHandler);
+				}
+				while (!object.ReferenceEquals(oldHandler, lastHandler));
+			}
+		}
+		
+		public Gamme()
+		{
+		}
+		
+		/// <summary>
+		/// Goes through the property setters, so a handler can only be attached after construction;
+		/// none is notified here.
+		/// </summary>
+		public Gamme(short id, string intitule)
+		{
+			this.Id = id;
+			this.Intitule = intitule;
+		}
+	}
+}

@@ -1,0 +1,176 @@
+namespace WebServices100.Model.DataContract
+{
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using System.Threading;
+
+    /// <summary>
+    /// Numbering series for purchase documents. Unlike the sales and internal series, its
+    /// identifier is a short.
+    /// </summary>
+    [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
+    public class SoucheAchat : INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Not part of the serialized contract. Listeners stay with the local instance.
+        /// </summary>
+        [NonSerialized]
+        private PropertyChangedEventHandler _propertyChanged;
+
+        private string _intitule;
+
+        private bool _estValide;
+
+        private string _codeJournal;
+
+        private string _codeJournalSituation;
+
+        private short _id;
+
+        [DataMember( Order = 0 )]
+        public string Intitule
+        {
+            get
+            {
+                return _intitule;
+            }
+
+            set
+            {
+                // Case-insensitive check. A title that differs only in case neither replaces the
+                // stored one nor raises an event.
+                if ( string.Equals( _intitule, value, StringComparison.OrdinalIgnoreCase ) )
+                {
+                    return;
+                }
+
+                _intitule = value;
+                OnPropertyChanged( EventArgs.Intitule );
+            }
+        }
+
+        [DataMember( Order = 1 )]
+        public bool EstValide
+        {
+            get
+            {
+                return _estValide;
+            }
+
+            set
+            {
+                if ( _estValide == value )
+                {
+                    return;
+                }
+
+                _estValide = value;
+                OnPropertyChanged( EventArgs.EstValide );
+            }
+        }
+
+        [DataMember( Order = 2 )]
+        public string CodeJournal
+        {
+            get
+            {
+                return _codeJournal;
+            }
+
+            set
+            {
+                // Journal codes that differ only in case are treated as the same code and keep the
+                // first casing stored.
+                if ( string.Equals( _codeJournal, value, StringComparison.OrdinalIgnoreCase ) )
+                {
+                    return;
+                }
+
+                _codeJournal = value;
+                OnPropertyChanged( EventArgs.CodeJournal );
+            }
+        }
+
+        [DataMember( Order = 3 )]
+        public string CodeJournalSituation
+        {
+            get
+            {
+                return _codeJournalSituation;
+            }
+
+            set
+            {
+                if ( string.Equals( _codeJournalSituation, value, StringComparison.OrdinalIgnoreCase ) )
+                {
+                    return;
+                }
+
+                _codeJournalSituation = value;
+                OnPropertyChanged( EventArgs.CodeJournalSituation );
+            }
+        }
+
+        [DataMember( Order = 4 )]
+        public short Id
+        {
+            get
+            {
+                return _id;
+            }
+
+            set
+            {
+                if ( _id == value )
+                {
+                    return;
+                }
+
+                _id = value;
+                OnPropertyChanged( EventArgs.Id );
+            }
+        }
+
+        /// <summary>
+        /// Add and remove retry a compare-and-swap until the field still holds the list they
+        /// started from, so concurrent changes to subscriptions do not overwrite each other.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                PropertyChangedEventHandler original;
+                PropertyChangedEventHandler current = _propertyChanged;
+                do
+                {
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
+                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
+                } while ( !ReferenceEquals( current, original ) );
+            }
+
+            remove
+            {
+                PropertyChangedEventHandler original;
+                PropertyChangedEventHandler current = _propertyChanged;
+                do
+                {
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
+                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
+                } while ( !ReferenceEquals( current, original ) );
+            }
+        }
+
+        /// <summary>
+        /// Reads the field once into a local, so the null check and the invocation always act on
+        /// the same delegate.
+        /// </summary>
+        protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
+        {
+            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            propertyChanged?.Invoke( this, eventArgs );
+        }
+    }
+}

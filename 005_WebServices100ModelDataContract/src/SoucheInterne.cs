@@ -1,0 +1,129 @@
+namespace WebServices100.Model.DataContract
+{
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.Serialization;
+    using System.Threading;
+
+    /// <summary>
+    /// Numbering series for internal documents. It has no journal codes, only a title, a validity
+    /// flag and an int identifier.
+    /// </summary>
+    [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
+    public class SoucheInterne : INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Not serialized, so that subscriptions stay local to the instance.
+        /// </summary>
+        [NonSerialized]
+        private PropertyChangedEventHandler _propertyChanged;
+
+        private string _intitule;
+
+        private bool _estValide;
+
+        private int _id;
+
+        [DataMember( Order = 0 )]
+        public string Intitule
+        {
+            get
+            {
+                return _intitule;
+            }
+
+            set
+            {
+                // Case-insensitive. A title change that affects only letter case is ignored.
+                if ( string.Equals( _intitule, value, StringComparison.OrdinalIgnoreCase ) )
+                {
+                    return;
+                }
+
+                _intitule = value;
+                OnPropertyChanged( EventArgs.Intitule );
+            }
+        }
+
+        [DataMember( Order = 1 )]
+        public bool EstValide
+        {
+            get
+            {
+                return _estValide;
+            }
+
+            set
+            {
+                if ( _estValide == value )
+                {
+                    return;
+                }
+
+                _estValide = value;
+                OnPropertyChanged( EventArgs.EstValide );
+            }
+        }
+
+        [DataMember( Order = 2 )]
+        public int Id
+        {
+            get
+            {
+                return _id;
+            }
+
+            set
+            {
+                if ( _id == value )
+                {
+                    return;
+                }
+
+                _id = value;
+                OnPropertyChanged( EventArgs.Id );
+            }
+        }
+
+        /// <summary>
+        /// Compare-and-swap retry loop. Concurrent add and remove calls each rebuild from the
+        /// latest list instead of overwriting one another.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                PropertyChangedEventHandler original;
+                PropertyChangedEventHandler current = _propertyChanged;
+                do
+                {
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
+                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
+                } while ( !ReferenceEquals( current, original ) );
+            }
+
+            remove
+            {
+                PropertyChangedEventHandler original;
+                PropertyChangedEventHandler current = _propertyChanged;
+                do
+                {
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
+                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
+                } while ( !ReferenceEquals( current, original ) );
+            }
+        }
+
+        /// <summary>
+        /// Snapshot of the handler field taken before invoking, so it cannot become null between
+        /// the check and the call.
+        /// </summary>
+        protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
+        {
+            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            propertyChanged?.Invoke( this, eventArgs );
+        }
+    }
+}
