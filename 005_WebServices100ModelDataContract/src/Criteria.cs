@@ -65,5 +65,13 @@ namespace WebServices100.Model.DataContract
                 handler(this, eventArgs);
             }
         }
+
+        /// <summary>
+        /// Name used by CriteriaIn and CriteriaLogical; same as RaisePropertyChanged.
+        /// </summary>
+        protected void NotifyOfPropertyChange(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            this.RaisePropertyChanged(eventArgs);
+        }
     }
 }

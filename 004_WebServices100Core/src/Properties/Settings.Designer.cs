@@ -35,5 +35,14 @@ namespace WebServices100.Core.Properties {
                 this["WaitingLicenseActivation"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5100/api/v1")]
+        public string LicenseServerAddress {
+            get {
+                return ((string)(this["LicenseServerAddress"]));
+            }
+        }
     }
 }

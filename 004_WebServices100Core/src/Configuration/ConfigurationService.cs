@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using SQLite;
+using WebServices100.Model.DataContract;
+
+namespace WebServices100.Core.Configuration
+{
+    /// <summary>
+    /// Configuration stored in an SQLite database beside the program; [Encryptable] properties are
+    /// kept encrypted for the current user and read back in clear.
+    /// </summary>
+    public class ConfigurationService : IConfigurationService
+    {
+        private static readonly string DatabasePath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "WebServices100.db");
+
+        public IEnumerable<VersionSage> DefaultUserNotRequiredVersions => new VersionSage[0];
+
+        public ConfigWebService GetConfigWebService()
+        {
+            using (SQLiteConnection db = Open())
+            {
+                // Listens on this machine, with both endpoints, until a configuration is saved.
+                return db.Table<ConfigWebService>().FirstOrDefault() ?? new ConfigWebService("127.0.0.1", 8090, true, true);
+            }
+        }
+
+        public List<ConfigSage> GetListConfigSage()
+        {
+            using (SQLiteConnection db = Open())
+            {
+                return db.Table<ConfigSage>().ToList().Select(o => Crypt(o, Decrypt)).ToList();
+            }
+        }
+
+        public List<ConfigSageService> GetListConfigSageService(string title)
+        {
+            using (SQLiteConnection db = Open())
+            {
+                List<ConfigSageService> list = db.Table<ConfigSageService>().Where(o => o.Title == title).ToList();
+                if (list.Count == 0)
+                {
+                    list = GetDefaultListConfigSageService();
+                    list.ForEach(o => o.Title = title);
+                }
+                return list;
+            }
+        }
+
+        public void SaveConfigSage(string title, ConfigSage config)
+        {
+            using (SQLiteConnection db = Open())
+            {
+                db.RunInTransaction(() =>
+                {
+                    // A new title renames the environment and moves its services with it.
+                    if (title != null && title != config.Title)
+                    {
+                        db.Delete<ConfigSage>(title);
+                        db.Execute("UPDATE ConfigSageService SET Title = ? WHERE Title = ?", config.Title, title);
+                    }
+                    db.InsertOrReplace(Crypt(config, Encrypt));
+                });
+            }
+        }
+
+        public void SaveConfigSageService(string title, List<ConfigSageService> config)
+        {
+            using (SQLiteConnection db = Open())
+            {
+                db.RunInTransaction(() =>
+                {
+                    db.Execute("DELETE FROM ConfigSageService WHERE Title = ?", title);
+                    config.ForEach(o => o.Title = title);
+                    db.InsertAll(config);
+                });
+            }
+        }
+
+        public void SaveConfigWebService(ConfigWebService config)
+        {
+            using (SQLiteConnection db = Open())
+            {
+                db.RunInTransaction(() =>
+                {
+                    db.DeleteAll<ConfigWebService>();
+                    db.Insert(config);
+                });
+            }
+        }
+
+        public void DeleteConfigSage(string title)
+        {
+            using (SQLiteConnection db = Open())
+            {
+                db.RunInTransaction(() =>
+                {
+                    db.Delete<ConfigSage>(title);
+                    db.Execute("DELETE FROM ConfigSageService WHERE Title = ?", title);
+                });
+            }
+        }
+
+        public List<ConfigSageService> GetDefaultListConfigSageService()
+        {
+            return new List<ConfigSageService>();
+        }
+
+        private static SQLiteConnection Open()
+        {
+            SQLiteConnection db = new SQLiteConnection(DatabasePath);
+            db.CreateTable<ConfigWebService>();
+            db.CreateTable<ConfigSage>();
+            db.CreateTable<ConfigSageService>();
+            return db;
+        }
+
+        /// <summary>
+        /// Copy of the item with its [Encryptable] strings transformed.
+        /// </summary>
+        private static T Crypt<T>(T item, Func<string, string> transform) where T : new()
+        {
+            T copy = new T();
+            foreach (PropertyInfo property in typeof(T).GetProperties())
+            {
+                object value = property.GetValue(item);
+                if (value is string text && property.IsDefined(typeof(EncryptableAttribute)))
+                {
+                    value = transform(text);
+                }
+                property.SetValue(copy, value);
+            }
+            return copy;
+        }
+
+        private static string Encrypt(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string Decrypt(string text)
+        {
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser));
+        }
+    }
+}
