@@ -44,12 +44,12 @@ namespace WebServices100.Proxy
         #endregion
 
         /// <summary>
-        /// This overload takes no binding or address, so the endpoint must come from configuration
-        /// for type T.
+        /// This overload takes no binding or address: the client endpoint of contract T comes from
+        /// the caller's configuration.
         /// </summary>
         public T Createchannel<T>()
         {
-            ChannelFactory<T> channel = new ChannelFactory<T>();
+            ChannelFactory<T> channel = new ChannelFactory<T>("*");
             return channel.CreateChannel();
         }
 

@@ -1,4 +1,4 @@
-using Proconsult.SageFramework.Common;
+using Veldevo.SageFramework.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

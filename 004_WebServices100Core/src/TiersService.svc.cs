@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using Proconsult.SageFramework.Common;
+using Veldevo.SageFramework.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -303,7 +303,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (Client)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Proconsult.SageFramework.DataModel.TypeTiers.Client));
+                var result = (Client)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Client));
                 return result;
             }
             catch (Exception ex)
@@ -319,7 +319,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (Fournisseur)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Proconsult.SageFramework.DataModel.TypeTiers.Fournisseur));
+                var result = (Fournisseur)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Fournisseur));
                 return result;
             }
             catch (Exception ex)
@@ -335,7 +335,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (Salarie)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Proconsult.SageFramework.DataModel.TypeTiers.Salarie));
+                var result = (Salarie)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Salarie));
                 return result;
             }
             catch (Exception ex)
@@ -351,7 +351,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (AutresTiers)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Proconsult.SageFramework.DataModel.TypeTiers.Autre));
+                var result = (AutresTiers)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Autre));
                 return result;
             }
             catch (Exception ex)

@@ -1,14 +1,19 @@
 // Stand-in for the accounting framework (Veldevo.SageFramework), which no registry serves and
 // whose accounting system is a host program that is not rebuilt. Compiled into
-// WebServices100.Core, whose AuthenticationType and data-contract enums it shares.
+// WebServices100.Core, whose AuthenticationType and data-contract enums it shares. The company
+// data lives in a SageStore (SageStore.cs), loaded from the JSON file named by the configuration.
 using MeldeBex.Core.Interfaces;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
+using Veldevo.SageFramework.Managers;
 
 namespace Veldevo.SageFramework.Common
 {
     public interface ISageManager
     {
+        CommonManager CommonManager { get; }
+        GecomaesManager Gecomaes { get; }
+        MaestriaManager Maestria { get; }
     }
 }
 
@@ -43,5 +48,52 @@ namespace Veldevo.SageFramework
 
         public SageConfig Config { get; }
         public ILicenseManagement License { get; }
+
+        public CommonManager CommonManager => new CommonManager(SageStore.For(this.Config));
+        public GecomaesManager Gecomaes => new GecomaesManager(SageStore.For(this.Config));
+        public MaestriaManager Maestria => new MaestriaManager(SageStore.For(this.Config));
+    }
+}
+
+namespace Veldevo.SageFramework.Managers
+{
+    public abstract class StoreManager
+    {
+        protected StoreManager(SageStore store)
+        {
+            this.Store = store;
+        }
+
+        protected SageStore Store { get; }
+    }
+
+    /// <summary>
+    /// Commercial management part; each sub-manager is added by its own file.
+    /// </summary>
+    public partial class GecomaesManager : StoreManager
+    {
+        public GecomaesManager(SageStore store) : base(store)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Accounting part; each sub-manager is added by its own file.
+    /// </summary>
+    public partial class MaestriaManager : StoreManager
+    {
+        public MaestriaManager(SageStore store) : base(store)
+        {
+        }
+    }
+}
+
+namespace Veldevo.SageFramework.Common.Extensions
+{
+    /// <summary>
+    /// The framework's extension namespace, which some mappers import; none of its members is used.
+    /// </summary>
+    internal static class NamespaceMarker
+    {
     }
 }

@@ -21,6 +21,7 @@ namespace WebServices100.Tests
 
         public StartTests()
         {
+            TestSetup.Ensure();
             int port = TestPorts.Free();
             licenseServer = LicenseServer.Program.Start($"http://127.0.0.1:{port}/");
             Settings.Default["LicenseServerAddress"] = $"http://127.0.0.1:{port}/api/v1";

@@ -107,7 +107,24 @@ namespace WebServices100.Core.Configuration
 
         public List<ConfigSageService> GetDefaultListConfigSageService()
         {
-            return new List<ConfigSageService>();
+            return new List<ConfigSageService>
+            {
+                DefaultService("DeviseService", SageServiceCategory.Parameter),
+                DefaultService("DossierService", SageServiceCategory.Parameter),
+                DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
+                DefaultService("PaysService", SageServiceCategory.Parameter),
+                DefaultService("PeriodiciteService", SageServiceCategory.Parameter),
+                DefaultService("PreferencesService", SageServiceCategory.Parameter),
+                DefaultService("RisqueService", SageServiceCategory.Parameter),
+                DefaultService("ServiceContactService", SageServiceCategory.Parameter),
+                DefaultService("StatistiqueService", SageServiceCategory.Common),
+                DefaultService("TypeContactService", SageServiceCategory.Parameter),
+            };
+        }
+
+        private static ConfigSageService DefaultService(string serviceType, SageServiceCategory category)
+        {
+            return new ConfigSageService(null, "I" + serviceType, serviceType, serviceType, category);
         }
 
         private static SQLiteConnection Open()

@@ -85,9 +85,8 @@ namespace WebServices100.Core.Helpers
         public void InitSageConfig(List<ConfigSage> listConfigSage, ILicenseManagement licenseManagement)
         {
             this.license = licenseManagement;
-            // dicConfig is replaced but dicFolder is not, so calling this twice throws on
-            // duplicate titles in dicFolder.
             this.dicConfig = new Dictionary<string, SageConfig>();
+            this.dicFolder = new Dictionary<string, string>();
 
             foreach (ConfigSage configSage in listConfigSage)
             {

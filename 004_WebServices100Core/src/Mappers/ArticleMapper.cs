@@ -1,6 +1,6 @@
 using Omu.ValueInjecter;
-using Proconsult.SageFramework.Common;
-using Proconsult.SageFramework.DataModel;
+using Veldevo.SageFramework.Common;
+using Veldevo.SageFramework.DataModel;
 using System.Collections.Generic;
 
 namespace WebServices100.Core.Mappers

@@ -1,5 +1,5 @@
 using Omu.ValueInjecter;
-using Proconsult.SageFramework.DataModel;
+using Veldevo.SageFramework.DataModel;
 using System.Collections.Generic;
 
 namespace WebServices100.Core.Mappers
