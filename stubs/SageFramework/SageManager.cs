@@ -14,6 +14,8 @@ namespace Veldevo.SageFramework.Common
         CommonManager CommonManager { get; }
         GecomaesManager Gecomaes { get; }
         MaestriaManager Maestria { get; }
+        SqlManager SqlManager { get; }
+        UserManager UserManager { get; }
     }
 }
 
@@ -52,6 +54,8 @@ namespace Veldevo.SageFramework
         public CommonManager CommonManager => new CommonManager(SageStore.For(this.Config));
         public GecomaesManager Gecomaes => new GecomaesManager(SageStore.For(this.Config));
         public MaestriaManager Maestria => new MaestriaManager(SageStore.For(this.Config));
+        public SqlManager SqlManager => new SqlManager(this.Config);
+        public UserManager UserManager => new UserManager(SageStore.For(this.Config));
     }
 }
 
@@ -85,6 +89,16 @@ namespace Veldevo.SageFramework.Managers
         public MaestriaManager(SageStore store) : base(store)
         {
         }
+    }
+}
+
+namespace Veldevo.SageFramework.BusinessManagement
+{
+    /// <summary>
+    /// The framework's business namespace, which a mapper imports; none of its members is used.
+    /// </summary>
+    internal static class NamespaceMarker
+    {
     }
 }
 

@@ -36,7 +36,7 @@ namespace WebServices100.Tests
             lock (padlock)
             {
                 IConfigurationService configurationService = new ConfigurationService();
-                configurationService.SaveConfigSage(null, new ConfigSage(title, default, AuthenticationType.SqlServer, "localhost", dataFile, "sa", "pwd") { IsActive = true, Token = token, Folder = this.Folder });
+                configurationService.SaveConfigSage(null, new ConfigSage(title, default, AuthenticationType.SqlServer, "localhost", dataFile, "sa", "pwd") { IsActive = true, Token = token, Folder = this.Folder, SchemaName = "main" });
                 ManagerHelper.Instance.InitSageConfig(configurationService.GetListConfigSage(), LicenseHelper.Instance.LicenceManagement);
 
                 foreach (ConfigSageService configSageService in configurationService.GetListConfigSageService(title).Where(o => services.Length == 0 || services.Contains(o.ServiceType)))

@@ -117,8 +117,10 @@ namespace WebServices100.Core.Configuration
                 DefaultService("PreferencesService", SageServiceCategory.Parameter),
                 DefaultService("RisqueService", SageServiceCategory.Parameter),
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
+                DefaultService("SqlService", SageServiceCategory.Common),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
+                DefaultService("UserService", SageServiceCategory.Common),
             };
         }
 
