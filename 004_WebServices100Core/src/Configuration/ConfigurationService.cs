@@ -109,8 +109,10 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("ArticleService", SageServiceCategory.Gecomaes),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
+                DefaultService("FileService", SageServiceCategory.Gecomaes),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
                 DefaultService("PaysService", SageServiceCategory.Parameter),
                 DefaultService("PeriodiciteService", SageServiceCategory.Parameter),
@@ -118,6 +120,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("RisqueService", SageServiceCategory.Parameter),
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
+                DefaultService("StockService", SageServiceCategory.Gecomaes),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
             };
         }

@@ -118,7 +118,7 @@ namespace WebServices100.Core.Helpers
             }
 
             // ".\Multimedia\a.pdf" with folder "D:\data" becomes "D:\data\Multimedia\a.pdf".
-            string fullPath = basefolder + fileName.TrimStart('.');
+            string fullPath = basefolder + fileName.TrimStart('.').Replace('\\', Path.DirectorySeparatorChar);
 
             // The trailing separator stops a sibling like "D:\data2" from passing a prefix test
             // against "D:\data".
