@@ -109,8 +109,10 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("ArticleService", SageServiceCategory.Gecomaes),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
+                DefaultService("FileService", SageServiceCategory.Gecomaes),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
                 DefaultService("PaysService", SageServiceCategory.Parameter),
                 DefaultService("PeriodiciteService", SageServiceCategory.Parameter),
@@ -119,6 +121,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
                 DefaultService("SqlService", SageServiceCategory.Common),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
+                DefaultService("StockService", SageServiceCategory.Gecomaes),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
                 DefaultService("UserService", SageServiceCategory.Common),
             };
