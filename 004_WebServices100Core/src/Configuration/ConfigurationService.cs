@@ -109,6 +109,10 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("AdresseLivraisonService", SageServiceCategory.Gecomaes),
+                DefaultService("BanqueTiersService", SageServiceCategory.Maestria),
+                DefaultService("CollaborateurService", SageServiceCategory.Gecomaes),
+                DefaultService("ContactTiersService", SageServiceCategory.Common),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
@@ -118,6 +122,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("RisqueService", SageServiceCategory.Parameter),
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
+                DefaultService("TiersService", SageServiceCategory.Common),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
             };
         }
