@@ -109,7 +109,11 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("AdresseLivraisonService", SageServiceCategory.Gecomaes),
                 DefaultService("ArticleService", SageServiceCategory.Gecomaes),
+                DefaultService("BanqueTiersService", SageServiceCategory.Maestria),
+                DefaultService("CollaborateurService", SageServiceCategory.Gecomaes),
+                DefaultService("ContactTiersService", SageServiceCategory.Common),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
                 DefaultService("FileService", SageServiceCategory.Gecomaes),
@@ -122,6 +126,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("SqlService", SageServiceCategory.Common),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
                 DefaultService("StockService", SageServiceCategory.Gecomaes),
+                DefaultService("TiersService", SageServiceCategory.Common),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
                 DefaultService("UserService", SageServiceCategory.Common),
             };
