@@ -109,15 +109,22 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("CompteAnalytiqueService", SageServiceCategory.Maestria),
+                DefaultService("CompteGeneralService", SageServiceCategory.Maestria),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
+                DefaultService("EcritureService", SageServiceCategory.Maestria),
+                DefaultService("JournalService", SageServiceCategory.Maestria),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
                 DefaultService("PaysService", SageServiceCategory.Parameter),
                 DefaultService("PeriodiciteService", SageServiceCategory.Parameter),
+                DefaultService("PlanAnalytiqueService", SageServiceCategory.Maestria),
                 DefaultService("PreferencesService", SageServiceCategory.Parameter),
+                DefaultService("RegistreRevisionService", SageServiceCategory.Maestria),
                 DefaultService("RisqueService", SageServiceCategory.Parameter),
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
+                DefaultService("StructureCompteService", SageServiceCategory.Maestria),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
             };
         }

@@ -84,12 +84,12 @@ namespace WebServices100.Core.Mappers
         }
 
         /// <summary>
-        /// In the data-model-to-web direction, both fields are assigned directly.
+        /// In the data-model-to-web direction, both fields are cast to the web enums.
         /// </summary>
         private void CompleteWebModel(WebServices100.Model.DataContract.StructureCompte webObject, Veldevo.SageFramework.DataModel.StructureCompte objet)
         {
-            webObject.StructureCompteBancaire = objet.StructureCompteBancaire;
-            webObject.CodePaysControleCle = objet.CodePaysControleCle;
+            webObject.StructureCompteBancaire = (Model.DataContract.StructureCompteBancaire)objet.StructureCompteBancaire;
+            webObject.CodePaysControleCle = (Model.DataContract.CodePaysControleCle)objet.CodePaysControleCle;
         }
     }
 }
