@@ -109,6 +109,7 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("AbonnementService", SageServiceCategory.Gecomaes),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),

@@ -1,0 +1,12 @@
+namespace WebServices100.Model.DataContract
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Paramètres de la mise à jour d'un abonnement; the code reads none of its members.
+    /// </summary>
+    [DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
+    public class ParametresUpdateAbonnement
+    {
+    }
+}
