@@ -109,6 +109,7 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("AbonnementService", SageServiceCategory.Gecomaes),
                 DefaultService("AdresseLivraisonService", SageServiceCategory.Gecomaes),
                 DefaultService("ArticleService", SageServiceCategory.Gecomaes),
                 DefaultService("BanqueTiersService", SageServiceCategory.Maestria),
