@@ -131,8 +131,8 @@ namespace WebServices100.Tests
 
             Statistique inserted = statistiques.Insert(new Statistique { Intitule = "Canal" });
 
-            Assert.Equal(3, inserted.Id);
-            Assert.Equal(3, statistiques.GetByName("Canal").Id);
+            Assert.True(inserted.Id > 2);
+            Assert.Equal(inserted.Id, statistiques.GetByName("Canal").Id);
             Assert.Contains(statistiques.GetList(), o => o.Intitule == "Canal");
         }
 
@@ -144,6 +144,16 @@ namespace WebServices100.Tests
             Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("\"Intitule\":\"France\"", body);
             Assert.Contains("\"Code\":\"CH\"", body);
+        }
+
+        [Fact]
+        public void Rest_WrappedRequestOfTwoParameters_OneLeftOut()
+        {
+            var (status, body) = host.PostJson("StatistiqueService", "Insert", "{\"statistique\":{\"Intitule\":\"Web\"}}");
+
+            Assert.Equal(HttpStatusCode.OK, status);
+            Assert.Contains("\"Intitule\":\"Web\"", body);
+            Assert.Equal("Web", new StatistiqueService(host.Address).GetByName("Web").Intitule);
         }
 
         [Fact]
