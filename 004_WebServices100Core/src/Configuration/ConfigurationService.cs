@@ -134,6 +134,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
                 DefaultService("StockService", SageServiceCategory.Gecomaes),
                 DefaultService("StructureCompteService", SageServiceCategory.Maestria),
+                DefaultService("TarifService", SageServiceCategory.Gecomaes),
                 DefaultService("TiersService", SageServiceCategory.Common),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
                 DefaultService("UserService", SageServiceCategory.Common),

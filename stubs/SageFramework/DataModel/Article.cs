@@ -25,6 +25,8 @@ namespace Veldevo.SageFramework.DataModel
         public FraisFixe FraisFixe3 { get; set; }
         public ListInfoLibre InfosLibres { get; set; }
         public string Photo { get; set; }
+        public decimal PrixVente { get; set; }
+        public string CodeFamille { get; set; }
     }
 
     public class ArticleStandard : Article

@@ -27,6 +27,7 @@ namespace Veldevo.SageFramework.DataModel
         public LangueSage Langue { get; set; }
         public ModeControleEnCours ModeControleEnCours { get; set; }
         public ListInfoLibre InfosLibres { get; set; }
+        public short IdCategorieTarifaire { get; set; }
     }
 
     public class Client : Tiers

@@ -1,0 +1,29 @@
+namespace WebServices100.Model.DataContract
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Prix d'un article (et de ses gammes) pour une catégorie tarifaire.
+    /// </summary>
+    [DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
+    public class TarifArticle
+    {
+        [DataMember(Order = 0)]
+        public string RefArticle { get; set; }
+
+        [DataMember(Order = 1)]
+        public short IdCategorieTarifaire { get; set; }
+
+        [DataMember(Order = 2)]
+        public int IdGamme1 { get; set; }
+
+        [DataMember(Order = 3)]
+        public int IdGamme2 { get; set; }
+
+        [DataMember(Order = 4)]
+        public TypePrix TypePrix { get; set; }
+
+        [DataMember(Order = 5)]
+        public decimal Prix { get; set; }
+    }
+}
