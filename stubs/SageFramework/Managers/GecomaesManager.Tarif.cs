@@ -325,8 +325,9 @@ namespace Veldevo.SageFramework.Managers
         /// Unit price of a line: the item's sales price, replaced by the price of the price category
         /// (the one given, else the customer's) and then by the customer's own price when they
         /// exist. The discount is the step of the customer's discount scale (the category's when the
-        /// customer has none for the item) reached by the quantity, else by the amount; without
-        /// one, the customer's discount on the item's family.
+        /// customer has none for the item) reached by the quantity, else by the amount (none past
+        /// the last step); when the item has no scale there, the customer's discount on the item's
+        /// family.
         /// </summary>
         public PrixUnitaireLigneArticle GetPrixUnitaireLigneArticle(PrixUnitaireLigneArticleParams parametres)
         {
@@ -352,10 +353,16 @@ namespace Veldevo.SageFramework.Managers
             List<TarifRemise> bareme = tiers == null ? new List<TarifRemise>() : GetListTarifRemiseClient(tiers.NumeroTiers, article.Reference, idGamme1, idGamme2);
             if (bareme.Count == 0)
                 bareme = GetListTarifRemiseCategorieTarifaire(idCategorieTarifaire, article.Reference, idGamme1, idGamme2);
-            TarifRemise palier = Palier(bareme, TypeTarificationQuantiteMontant.Quantite, parametres.Quantite)
-                ?? Palier(bareme, TypeTarificationQuantiteMontant.Montant, prix.PrixUnitaire * parametres.Quantite);
-            RemiseFamilleClient remiseFamille = tiers == null || string.IsNullOrEmpty(article.CodeFamille) ? null : GetRemiseFamilleClient(article.CodeFamille, tiers.NumeroTiers);
-            prix.Remise = palier?.Remise ?? remiseFamille?.Remise ?? 0;
+            if (bareme.Count > 0)
+            {
+                TarifRemise palier = Palier(bareme, TypeTarificationQuantiteMontant.Quantite, parametres.Quantite)
+                    ?? Palier(bareme, TypeTarificationQuantiteMontant.Montant, prix.PrixUnitaire * parametres.Quantite);
+                prix.Remise = palier?.Remise ?? 0;
+            }
+            else if (tiers != null && !string.IsNullOrEmpty(article.CodeFamille))
+            {
+                prix.Remise = GetRemiseFamilleClient(article.CodeFamille, tiers.NumeroTiers)?.Remise ?? 0;
+            }
             return prix;
         }
     }
