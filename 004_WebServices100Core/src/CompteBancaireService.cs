@@ -12,7 +12,7 @@ namespace WebServices100.Core
     /// Service exposing bank accounts; every method turns any failure into a service fault through
     /// ExceptionHelper before it reaches the caller.
     /// </summary>
-    internal class CompteBancaireService : ICompteBancaireService
+    public class CompteBancaireService : ICompteBancaireService
     {
         /// <summary>
         /// Retourne la liste des comptes bancaires d'une banque.

@@ -109,15 +109,20 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("BanqueService", SageServiceCategory.Maestria),
+                DefaultService("CompteBancaireService", SageServiceCategory.Maestria),
+                DefaultService("ContactBanqueService", SageServiceCategory.Maestria),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
+                DefaultService("ModeReglementService", SageServiceCategory.Parameter),
                 DefaultService("PaysService", SageServiceCategory.Parameter),
                 DefaultService("PeriodiciteService", SageServiceCategory.Parameter),
                 DefaultService("PreferencesService", SageServiceCategory.Parameter),
                 DefaultService("RisqueService", SageServiceCategory.Parameter),
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
+                DefaultService("TaxeService", SageServiceCategory.Parameter),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
             };
         }
