@@ -109,14 +109,23 @@ namespace WebServices100.Core.Configuration
         {
             return new List<ConfigSageService>
             {
+                DefaultService("CalendrierService", SageServiceCategory.Gecomaes),
+                DefaultService("CategorieComptableService", SageServiceCategory.Gecomaes),
+                DefaultService("CategorieTarifaireService", SageServiceCategory.Gecomaes),
+                DefaultService("ConditionLivraisonService", SageServiceCategory.Gecomaes),
+                DefaultService("DatabaseStructureService", SageServiceCategory.Common),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
+                DefaultService("FamilleService", SageServiceCategory.Gecomaes),
+                DefaultService("GammeService", SageServiceCategory.Gecomaes),
+                DefaultService("ModeExpeditionService", SageServiceCategory.Gecomaes),
                 DefaultService("ModeleReglementService", SageServiceCategory.Parameter),
                 DefaultService("PaysService", SageServiceCategory.Parameter),
                 DefaultService("PeriodiciteService", SageServiceCategory.Parameter),
                 DefaultService("PreferencesService", SageServiceCategory.Parameter),
                 DefaultService("RisqueService", SageServiceCategory.Parameter),
                 DefaultService("ServiceContactService", SageServiceCategory.Parameter),
+                DefaultService("SoucheService", SageServiceCategory.Gecomaes),
                 DefaultService("StatistiqueService", SageServiceCategory.Common),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
             };

@@ -1,0 +1,17 @@
+namespace WebServices100.Model.DataContract
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Catégorie tarifaire.
+    /// </summary>
+    [DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
+    public class CategorieTarifaire
+    {
+        [DataMember(Order = 0)]
+        public short Id { get; set; }
+
+        [DataMember(Order = 1)]
+        public string Intitule { get; set; }
+    }
+}
