@@ -8,5 +8,10 @@ namespace WebServices100.Model.DataContract
     [DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
     public class ConditionLivraison
     {
+        [DataMember(Order = 0)]
+        public short Id { get; set; }
+
+        [DataMember(Order = 1)]
+        public string Intitule { get; set; }
     }
 }

@@ -1,5 +1,9 @@
 using System.Net;
 using System.Threading;
+using Xunit;
+
+// Under Mono, hosts started while another test class calls its own fail their first calls.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WebServices100.Tests
 {
