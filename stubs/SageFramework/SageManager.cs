@@ -13,6 +13,7 @@ namespace Veldevo.SageFramework.Common
     {
         CommonManager CommonManager { get; }
         GecomaesManager Gecomaes { get; }
+        InfoLibreManager InfoLibreManager { get; }
         MaestriaManager Maestria { get; }
         SqlManager SqlManager { get; }
         UserManager UserManager { get; }
@@ -53,6 +54,7 @@ namespace Veldevo.SageFramework
 
         public CommonManager CommonManager => new CommonManager(SageStore.For(this.Config));
         public GecomaesManager Gecomaes => new GecomaesManager(SageStore.For(this.Config));
+        public InfoLibreManager InfoLibreManager => new InfoLibreManager(SageStore.For(this.Config));
         public MaestriaManager Maestria => new MaestriaManager(SageStore.For(this.Config));
         public SqlManager SqlManager => new SqlManager(this.Config);
         public UserManager UserManager => new UserManager(SageStore.For(this.Config));

@@ -131,6 +131,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("FamilleService", SageServiceCategory.Gecomaes),
                 DefaultService("FileService", SageServiceCategory.Gecomaes),
                 DefaultService("GammeService", SageServiceCategory.Gecomaes),
+                DefaultService("InfoLibreService", SageServiceCategory.Common),
                 DefaultService("JournalService", SageServiceCategory.Maestria),
                 DefaultService("ModeExpeditionService", SageServiceCategory.Gecomaes),
                 DefaultService("ModeReglementService", SageServiceCategory.Parameter),
@@ -152,6 +153,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("TiersService", SageServiceCategory.Common),
                 DefaultService("TypeContactService", SageServiceCategory.Parameter),
                 DefaultService("UserService", SageServiceCategory.Common),
+                DefaultService("UtilitiesService", SageServiceCategory.Common),
             };
         }
 

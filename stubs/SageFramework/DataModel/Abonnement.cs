@@ -46,6 +46,7 @@ namespace Veldevo.SageFramework.DataModel
 
     public class AbonnementLigneArticle : AbonnementLigne
     {
+        public string RefArticle { get; set; }
         public TypePrix LigneTTC { get; set; }
         public PeriodiciteLigne Periodicite { get; set; }
         public AbonnementProrataLigne Prorata { get; set; }

@@ -81,6 +81,7 @@ namespace Veldevo.SageFramework.DataModel
         public string NumeroPiece { get; set; }
         public string CompteGeneral { get; set; }
         public string NumeroTiers { get; set; }
+        public string CodeTaxe { get; set; }
         public string Libelle { get; set; }
         public SensEcriture Sens { get; set; }
         public decimal Montant { get; set; }

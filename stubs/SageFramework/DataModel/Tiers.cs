@@ -28,6 +28,7 @@ namespace Veldevo.SageFramework.DataModel
         public ModeControleEnCours ModeControleEnCours { get; set; }
         public ListInfoLibre InfosLibres { get; set; }
         public short IdCategorieTarifaire { get; set; }
+        public int IdCollaborateur { get; set; }
     }
 
     public class Client : Tiers
