@@ -127,6 +127,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("DatabaseStructureService", SageServiceCategory.Common),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
+                DefaultService("DocumentService", SageServiceCategory.Gecomaes),
                 DefaultService("EcritureService", SageServiceCategory.Maestria),
                 DefaultService("FamilleService", SageServiceCategory.Gecomaes),
                 DefaultService("FileService", SageServiceCategory.Gecomaes),

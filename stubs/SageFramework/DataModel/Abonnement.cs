@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.DataModel
 
     public class AbonnementLigneArticle : AbonnementLigne
     {
-        public TypePrix LigneTTC { get; set; }
+        public WebServices100.Model.DataContract.TypePrix LigneTTC { get; set; }
         public PeriodiciteLigne Periodicite { get; set; }
         public AbonnementProrataLigne Prorata { get; set; }
         public AbonnementTypeRemise RemiseType1 { get; set; }

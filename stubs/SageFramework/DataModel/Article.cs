@@ -26,6 +26,7 @@ namespace Veldevo.SageFramework.DataModel
         public ListInfoLibre InfosLibres { get; set; }
         public string Photo { get; set; }
         public decimal PrixVente { get; set; }
+        public string Designation { get; set; }
         public string CodeFamille { get; set; }
     }
 

@@ -2,6 +2,7 @@
 // commercial reference lists, item families and ranges, calendars and the database structure,
 // with the members that the mappers copy by name.
 using System;
+using System.Collections.Generic;
 using WebServices100.Model.DataContract;
 
 namespace Veldevo.SageFramework.DataModel
@@ -32,9 +33,9 @@ namespace Veldevo.SageFramework.DataModel
         public short Id { get; set; }
         public string Intitule { get; set; }
         public bool EstTypeLigneFrais { get; set; }
-        public TypeFrancoModeExpedition TypeFranco { get; set; }
+        public WebServices100.Model.DataContract.TypeFrancoModeExpedition TypeFranco { get; set; }
         public bool EstTypeLigneFranco { get; set; }
-        public TypeFraisModeExpedition TypeFrais { get; set; }
+        public WebServices100.Model.DataContract.TypeFraisModeExpedition TypeFrais { get; set; }
         public WebServices100.Model.DataContract.TypePrix TypeCalcul { get; set; }
     }
 
@@ -45,6 +46,7 @@ namespace Veldevo.SageFramework.DataModel
         public bool EstValide { get; set; }
         public string CodeJournal { get; set; }
         public string CodeJournalSituation { get; set; }
+        public Dictionary<TypeDocument, string> NumerosSuivants { get; set; }
     }
 
     public class SoucheVente
@@ -54,6 +56,7 @@ namespace Veldevo.SageFramework.DataModel
         public bool EstValide { get; set; }
         public string CodeJournal { get; set; }
         public string CodeJournalSituation { get; set; }
+        public Dictionary<TypeDocument, string> NumerosSuivants { get; set; }
     }
 
     public class SoucheInterne
@@ -61,6 +64,7 @@ namespace Veldevo.SageFramework.DataModel
         public int Id { get; set; }
         public string Intitule { get; set; }
         public bool EstValide { get; set; }
+        public Dictionary<TypeDocument, string> NumerosSuivants { get; set; }
     }
 
     public class Famille

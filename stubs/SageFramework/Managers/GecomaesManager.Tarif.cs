@@ -336,7 +336,7 @@ namespace Veldevo.SageFramework.Managers
             short idCategorieTarifaire = parametres.IdCategorieTarifaire != 0 ? (short)parametres.IdCategorieTarifaire : (tiers?.IdCategorieTarifaire ?? 0);
             int idGamme1 = parametres.IdGamme1, idGamme2 = parametres.IdGamme2;
 
-            PrixUnitaireLigneArticle prix = new PrixUnitaireLigneArticle { PrixUnitaire = article.PrixVente, TypePrix = TypePrix.HT };
+            PrixUnitaireLigneArticle prix = new PrixUnitaireLigneArticle { PrixUnitaire = article.PrixVente, TypePrix = WebServices100.Model.DataContract.TypePrix.HT };
             TarifArticle tarifArticle = GetTarifArticle(article.Reference, idCategorieTarifaire, idGamme1, idGamme2);
             if (tarifArticle != null)
             {
