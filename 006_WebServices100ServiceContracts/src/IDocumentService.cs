@@ -6,6 +6,8 @@ using WebServices100.Model.DataContract;
 namespace WebServices100.ServiceContracts.ServiceContract
 {
     [ServiceContract]
+    [ServiceKnownType(typeof(StatutMotifDevis))]
+    [ServiceKnownType(typeof(StatutDocument))]
     public interface IDocumentService
     {
         [OperationContract]
@@ -153,8 +155,6 @@ namespace WebServices100.ServiceContracts.ServiceContract
         DocumentInterneInfo GetDocumentInterneInfo(string intitule);
 
         [OperationContract]
-        [ServiceKnownType(typeof(StatutMotifDevis))]
-        [ServiceKnownType(typeof(StatutDocument))]
         bool UpdateChampsDocument(TypeDocument typeDocument, string numeroDocument, ChampsDocumentUpdate champs, object value, Guid? guidUtilisateur = null);
 
         [OperationContract]
