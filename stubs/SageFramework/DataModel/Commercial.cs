@@ -46,6 +46,7 @@ namespace Veldevo.SageFramework.DataModel
         public bool EstValide { get; set; }
         public string CodeJournal { get; set; }
         public string CodeJournalSituation { get; set; }
+        // The next number of each document type the souche numbers.
         public Dictionary<TypeDocument, string> NumerosSuivants { get; set; }
     }
 
@@ -56,6 +57,7 @@ namespace Veldevo.SageFramework.DataModel
         public bool EstValide { get; set; }
         public string CodeJournal { get; set; }
         public string CodeJournalSituation { get; set; }
+        // The next number of each document type the souche numbers.
         public Dictionary<TypeDocument, string> NumerosSuivants { get; set; }
     }
 
@@ -64,6 +66,7 @@ namespace Veldevo.SageFramework.DataModel
         public int Id { get; set; }
         public string Intitule { get; set; }
         public bool EstValide { get; set; }
+        // The next number of each document type the souche numbers.
         public Dictionary<TypeDocument, string> NumerosSuivants { get; set; }
     }
 
