@@ -126,6 +126,7 @@ namespace WebServices100.Core.Configuration
                 DefaultService("ContactTiersService", SageServiceCategory.Common),
                 DefaultService("DatabaseStructureService", SageServiceCategory.Common),
                 DefaultService("DeviseService", SageServiceCategory.Parameter),
+                DefaultService("DocumentService", SageServiceCategory.Gecomaes),
                 DefaultService("DossierService", SageServiceCategory.Parameter),
                 DefaultService("EcritureService", SageServiceCategory.Maestria),
                 DefaultService("FamilleService", SageServiceCategory.Gecomaes),
