@@ -23,7 +23,10 @@ namespace WebServices100.Tests
                 { "NumeroTiers": "CL003", "Intitule": "Lefèvre" }
               ],
               "ContactTiers": [ { "Id": 1, "NumeroTiers": "CL001", "Nom": "Dupont" } ],
-              "ArticleStandard": [ { "Reference": "VIS", "CodeFamille": "QUINC" }, { "Reference": "CLOU", "CodeFamille": "QUINC" }, { "Reference": "ABO", "CodeFamille": "SERV" } ],
+              "ArticleStandard": [ { "Reference": "VIS", "CodeFamille": "QUINC" }, { "Reference": "CLOU", "CodeFamille": "QUINC" }, { "Reference": "ABO", "CodeFamille": "SERV" }, { "Reference": "VENDU" } ],
+              "DocumentVente": [ { "TypeDocument": 6, "NumeroDocument": "FA001", "NumeroTiers": "CL004" }, { "TypeDocument": 6, "NumeroDocument": "FA002", "NumeroTiers": "CL004" } ],
+              "LigneArticle": [ { "Id": 1, "TypeDocument": 6, "NumeroDocument": "FA001", "RefArticle": "VENDU", "IdDepot": 3 } ],
+              "Reglement": [ { "Id": 1, "TypeDocument": 6, "NumeroDocument": "FA001", "Valeur": 10 } ],
               "StockDepot": [ { "RefArticle": "VIS", "IdDepot": 1, "Quantite": 10 } ],
               "AbonnementLigneArticle": [ { "Id": 1, "IdAbonnement": 1, "RefArticle": "ABO" } ],
               "Abonnement": [ { "Id": 1, "NumeroTiers": "CL003" }, { "Id": 2, "NumeroTiers": "CL003" } ],
@@ -86,6 +89,18 @@ namespace WebServices100.Tests
             Assert.True(utilities.TiersInUse("CL002"));
             Assert.True(utilities.IsTiersInUse("CL003"));
             Assert.False(utilities.IsTiersInUse("CL999"));
+        }
+
+        [Fact]
+        public void Utilities_DocumentsAndTheirLinesAndPaymentsCount()
+        {
+            var utilities = new UtilitiesService(host.Address);
+
+            Assert.True(utilities.IsArticleInUse("VENDU"));
+            Assert.True(utilities.IsTiersInUse("CL004"));
+            Assert.True(utilities.IsDepotInUse(3));
+            Assert.True(utilities.IsDocumentInUse(TypeDocument.FactureVente, "FA001"));
+            Assert.False(utilities.IsDocumentInUse(TypeDocument.FactureVente, "FA002"));
         }
 
         [Fact]

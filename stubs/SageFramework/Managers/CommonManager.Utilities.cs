@@ -13,8 +13,7 @@ namespace Veldevo.SageFramework.Managers
     }
 
     /// <summary>
-    /// Each check reads the tables that reference the record. Documents and their lines are not in
-    /// the store yet: the checks read nothing of them (see the comments that name them).
+    /// Each check reads the tables that reference the record.
     /// </summary>
     public class UtilitiesManager : StoreManager
     {
@@ -28,7 +27,7 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
-        /// Stock, prices, nomenclatures and subscription lines (document lines: not read yet).
+        /// Stock, prices, nomenclatures, subscription lines and document lines.
         /// </summary>
         public bool IsArticleInUse(string refArticle)
         {
@@ -41,11 +40,12 @@ namespace Veldevo.SageFramework.Managers
                 || Store.Table<TarifRemise>().Find(o => Same(o.RefArticle, refArticle)) != null
                 || Store.Table<ArticleFournisseur>().Find(o => Same(o.RefArticle, refArticle)) != null
                 || Store.Table<NomenclatureArticle>().Find(o => Same(o.RefArticle, refArticle)) != null
-                || Store.Table<AbonnementLigneArticle>().Find(o => Same(o.RefArticle, refArticle)) != null;
+                || Store.Table<AbonnementLigneArticle>().Find(o => Same(o.RefArticle, refArticle)) != null
+                || Store.Table<LigneArticle>().Find(o => Same(o.RefArticle, refArticle)) != null;
         }
 
         /// <summary>
-        /// The staff member's third parties (document headers and lines: not read yet).
+        /// The staff member's third parties.
         /// </summary>
         public bool IsCollaborateurInUse(string nom, string prenom)
         {
@@ -64,21 +64,22 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
-        /// Stock of the depot (document lines: not read yet).
+        /// Stock of the depot and document lines from it.
         /// </summary>
         public bool IsDepotInUse(int idDepot)
         {
             return Store.Table<StockDepot>().Find(o => o.IdDepot == idDepot) != null
                 || Store.Table<StockEmplacement>().Find(o => o.IdDepot == idDepot) != null
-                || Store.Table<LotSerie>().Find(o => o.IdDepot == idDepot) != null;
+                || Store.Table<LotSerie>().Find(o => o.IdDepot == idDepot) != null
+                || Store.Table<LigneArticle>().Find(o => o.IdDepot == idDepot) != null;
         }
 
         /// <summary>
-        /// Documents are not in the store yet: nothing is read.
+        /// Payments made on the document.
         /// </summary>
         public bool IsDocumentInUse(TypeDocument typeDocument, string numeroDocument)
         {
-            return false;
+            return Store.Table<Reglement>().Find(o => o.TypeDocument == typeDocument && Same(o.NumeroDocument, numeroDocument)) != null;
         }
 
         public bool IsFamilleInUse(string codeFamille)
@@ -100,7 +101,7 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
-        /// Entries of the tax (document lines: not read yet).
+        /// Entries of the tax.
         /// </summary>
         public bool IsTaxeInUse(string codeTaxe)
         {
@@ -108,8 +109,7 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
-        /// Contacts, delivery addresses, banks, entries, subscriptions and prices (documents: not
-        /// read yet).
+        /// Contacts, delivery addresses, banks, entries, subscriptions, prices and documents.
         /// </summary>
         public bool IsTiersInUse(string numeroTiers)
         {
@@ -122,12 +122,12 @@ namespace Veldevo.SageFramework.Managers
                 || Store.Table<TarifFournisseur>().Find(o => Same(o.NumeroTiers, numeroTiers)) != null
                 || Store.Table<TarifRemise>().Find(o => Same(o.NumeroTiers, numeroTiers)) != null
                 || Store.Table<ArticleFournisseur>().Find(o => Same(o.NumeroTiers, numeroTiers)) != null
-                || Store.Table<RemiseFamilleClient>().Find(o => Same(o.NumeroTiers, numeroTiers)) != null;
+                || Store.Table<RemiseFamilleClient>().Find(o => Same(o.NumeroTiers, numeroTiers)) != null
+                || new DocumentManager(Store).GetList(null, null, 0, 0).Any(o => Same(o.NumeroTiers, numeroTiers));
         }
 
         /// <summary>
-        /// Periods of the subscription already generated (the documents generated from it: not
-        /// read yet).
+        /// Periods of the subscription already generated.
         /// </summary>
         public bool IsAbonnementInUse(int idAbonnement)
         {
