@@ -71,6 +71,14 @@ namespace Veldevo.SageFramework.Managers
         }
 
         protected SageStore Store { get; }
+
+        /// <summary>
+        /// Keys and names compare without case, as the database does.
+        /// </summary>
+        protected static bool Same(string a, string b)
+        {
+            return string.Equals(a, b, System.StringComparison.OrdinalIgnoreCase);
+        }
     }
 
     /// <summary>

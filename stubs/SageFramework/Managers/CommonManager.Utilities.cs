@@ -21,11 +21,6 @@ namespace Veldevo.SageFramework.Managers
         {
         }
 
-        private static bool Same(string a, string b)
-        {
-            return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
-        }
-
         /// <summary>
         /// Stock, prices, nomenclatures, subscription lines and document lines.
         /// </summary>

@@ -227,7 +227,7 @@ namespace Veldevo.SageFramework.Managers
         public void UpdateInfosLibres(TypeDocument typeDocument, string numeroDocument, List<InfoLibre> infosLibres)
         {
             Document document = Existing(typeDocument, numeroDocument);
-            document.InfosLibres = Merge(document.InfosLibres, infosLibres);
+            document.InfosLibres = InfosLibres.Merge(document.InfosLibres, infosLibres);
         }
 
         #endregion
@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Managers
             {
                 throw new InvalidOperationException($"La ligne de document [{idLigne}] est introuvable.");
             }
-            ligne.InfosLibres = Merge(ligne.InfosLibres, infosLibres);
+            ligne.InfosLibres = InfosLibres.Merge(ligne.InfosLibres, infosLibres);
         }
 
         #endregion
@@ -556,25 +556,9 @@ namespace Veldevo.SageFramework.Managers
             return numero;
         }
 
-        private static ListInfoLibre Merge(ListInfoLibre infosLibres, List<InfoLibre> values)
-        {
-            ListInfoLibre result = infosLibres ?? new ListInfoLibre();
-            foreach (InfoLibre value in values)
-            {
-                result.RemoveAll(o => Same(o.Name, value.Name));
-                result.Add(value);
-            }
-            return result;
-        }
-
         private static Func<Document, bool> Is(TypeDocument typeDocument, string numeroDocument)
         {
             return o => o.TypeDocument == typeDocument && Same(o.NumeroDocument, numeroDocument);
-        }
-
-        private static bool Same(string a, string b)
-        {
-            return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }
     }
 

@@ -22,11 +22,6 @@ namespace Veldevo.SageFramework.Managers
         {
         }
 
-        private static bool IsArticle(string reference, string refArticle)
-        {
-            return string.Equals(reference, refArticle, StringComparison.OrdinalIgnoreCase);
-        }
-
         public Depot GetDepot(int idDepot)
         {
             return Store.Table<Depot>().Find(o => o.Id == idDepot);
@@ -78,12 +73,12 @@ namespace Veldevo.SageFramework.Managers
 
         public StockDepot GetStockByRefArticleGamme(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
-            return Store.Table<StockDepot>().Find(o => IsArticle(o.RefArticle, refArticle) && o.IdDepot == idDepot && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
+            return Store.Table<StockDepot>().Find(o => Same(o.RefArticle, refArticle) && o.IdDepot == idDepot && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
         }
 
         public List<StockEmplacement> GetListStockEmplacement(string refArticle, int idDepot, int idGamme1, int idGamme2)
         {
-            return Store.Table<StockEmplacement>().FindAll(o => IsArticle(o.RefArticle, refArticle) && o.IdDepot == idDepot && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
+            return Store.Table<StockEmplacement>().FindAll(o => Same(o.RefArticle, refArticle) && o.IdDepot == idDepot && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
         }
 
         public StockEmplacement GetStockEmplacement(string refArticle, int idDepot, int idEmplacement, int idGamme1, int idGamme2)
@@ -101,7 +96,7 @@ namespace Veldevo.SageFramework.Managers
         /// </summary>
         public List<LotSerie> GetListLotSerieDisponible(string refArticle, int idDepot)
         {
-            return Store.Table<LotSerie>().FindAll(o => IsArticle(o.RefArticle, refArticle) && (idDepot == 0 || o.IdDepot == idDepot) && o.Quantite > 0);
+            return Store.Table<LotSerie>().FindAll(o => Same(o.RefArticle, refArticle) && (idDepot == 0 || o.IdDepot == idDepot) && o.Quantite > 0);
         }
 
         /// <summary>

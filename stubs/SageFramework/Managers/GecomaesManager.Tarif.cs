@@ -37,11 +37,6 @@ namespace Veldevo.SageFramework.Managers
         {
         }
 
-        private static bool Is(string value, string key)
-        {
-            return string.Equals(value, key, StringComparison.OrdinalIgnoreCase);
-        }
-
         /// <summary>
         /// Id of the range value of the item with that label; no label is range 0.
         /// </summary>
@@ -49,7 +44,7 @@ namespace Veldevo.SageFramework.Managers
         {
             if (string.IsNullOrEmpty(intitule))
                 return 0;
-            GammeArticle gamme = Store.Table<GammeArticle>().Find(o => Is(o.RefArticle, refArticle) && o.NumeroGamme == numeroGamme && Is(o.Intitule, intitule));
+            GammeArticle gamme = Store.Table<GammeArticle>().Find(o => Same(o.RefArticle, refArticle) && o.NumeroGamme == numeroGamme && Same(o.Intitule, intitule));
             return gamme?.Id ?? throw new InvalidOperationException($"La gamme [{intitule}] de l'article [{refArticle}] est introuvable.");
         }
 
@@ -57,7 +52,7 @@ namespace Veldevo.SageFramework.Managers
 
         public List<TarifArticle> GetListTarifArticle(string refArticle)
         {
-            return Store.Table<TarifArticle>().FindAll(o => Is(o.RefArticle, refArticle));
+            return Store.Table<TarifArticle>().FindAll(o => Same(o.RefArticle, refArticle));
         }
 
         public List<TarifArticle> GetListTarifArticles(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
@@ -67,7 +62,7 @@ namespace Veldevo.SageFramework.Managers
 
         public List<TarifClient> GetListTarifClient(string numeroTiers)
         {
-            return Store.Table<TarifClient>().FindAll(o => Is(o.NumeroTiers, numeroTiers));
+            return Store.Table<TarifClient>().FindAll(o => Same(o.NumeroTiers, numeroTiers));
         }
 
         public List<TarifClient> GetListTarifClients(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
@@ -77,17 +72,17 @@ namespace Veldevo.SageFramework.Managers
 
         public List<TarifClient> GetTarifClientsByArticle(string refArticle, int idGamme1, int idGamme2)
         {
-            return Store.Table<TarifClient>().FindAll(o => Is(o.RefArticle, refArticle) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
+            return Store.Table<TarifClient>().FindAll(o => Same(o.RefArticle, refArticle) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
         }
 
         public List<TarifFournisseur> GetListTarifFournisseurs(string numeroFournisseur, string refArticle)
         {
-            return Store.Table<TarifFournisseur>().FindAll(o => Is(o.NumeroTiers, numeroFournisseur) && Is(o.RefArticle, refArticle));
+            return Store.Table<TarifFournisseur>().FindAll(o => Same(o.NumeroTiers, numeroFournisseur) && Same(o.RefArticle, refArticle));
         }
 
         public List<TarifFournisseur> GetListTarifFournisseursByArticle(string refArticle)
         {
-            return Store.Table<TarifFournisseur>().FindAll(o => Is(o.RefArticle, refArticle));
+            return Store.Table<TarifFournisseur>().FindAll(o => Same(o.RefArticle, refArticle));
         }
 
         public List<TarifFournisseur> GetListTarifFournisseurs(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
@@ -97,7 +92,7 @@ namespace Veldevo.SageFramework.Managers
 
         public List<TarifFournisseur> GetListTarifFournisseursByIdFournisseur(string fournisseur, int pageNumber, int rowsPerPage)
         {
-            return new SageTable<TarifFournisseur>(Store.Table<TarifFournisseur>().FindAll(o => Is(o.NumeroTiers, fournisseur))).GetList(null, null, pageNumber, rowsPerPage);
+            return new SageTable<TarifFournisseur>(Store.Table<TarifFournisseur>().FindAll(o => Same(o.NumeroTiers, fournisseur))).GetList(null, null, pageNumber, rowsPerPage);
         }
 
         public TarifArticle GetTarifArticle(string refArticle, short idCategorieTarifaire)
@@ -112,7 +107,7 @@ namespace Veldevo.SageFramework.Managers
 
         public TarifArticle GetTarifArticle(string refArticle, short idCategorieTarifaire, int idGamme1, int idGamme2)
         {
-            return Store.Table<TarifArticle>().Find(o => Is(o.RefArticle, refArticle) && o.IdCategorieTarifaire == idCategorieTarifaire && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
+            return Store.Table<TarifArticle>().Find(o => Same(o.RefArticle, refArticle) && o.IdCategorieTarifaire == idCategorieTarifaire && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
         }
 
         public TarifClient GetTarifClient(string refArticle, string numeroTiers)
@@ -127,22 +122,22 @@ namespace Veldevo.SageFramework.Managers
 
         public TarifClient GetTarifClient(string refArticle, string numeroTiers, int idGamme1, int idGamme2)
         {
-            return Store.Table<TarifClient>().Find(o => Is(o.RefArticle, refArticle) && Is(o.NumeroTiers, numeroTiers) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
+            return Store.Table<TarifClient>().Find(o => Same(o.RefArticle, refArticle) && Same(o.NumeroTiers, numeroTiers) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
         }
 
         public TarifFournisseur GetTarifFournisseur(string numeroFournisseur, string refArticle, int idGamme1, int idGamme2)
         {
-            return Store.Table<TarifFournisseur>().Find(o => Is(o.NumeroTiers, numeroFournisseur) && Is(o.RefArticle, refArticle) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
+            return Store.Table<TarifFournisseur>().Find(o => Same(o.NumeroTiers, numeroFournisseur) && Same(o.RefArticle, refArticle) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2);
         }
 
         private static Func<TarifClient, bool> Key(TarifClient tarif)
         {
-            return o => Is(o.RefArticle, tarif.RefArticle) && Is(o.NumeroTiers, tarif.NumeroTiers) && o.IdGamme1 == tarif.IdGamme1 && o.IdGamme2 == tarif.IdGamme2;
+            return o => Same(o.RefArticle, tarif.RefArticle) && Same(o.NumeroTiers, tarif.NumeroTiers) && o.IdGamme1 == tarif.IdGamme1 && o.IdGamme2 == tarif.IdGamme2;
         }
 
         private static Func<TarifArticle, bool> Key(TarifArticle tarif)
         {
-            return o => Is(o.RefArticle, tarif.RefArticle) && o.IdCategorieTarifaire == tarif.IdCategorieTarifaire && o.IdGamme1 == tarif.IdGamme1 && o.IdGamme2 == tarif.IdGamme2;
+            return o => Same(o.RefArticle, tarif.RefArticle) && o.IdCategorieTarifaire == tarif.IdCategorieTarifaire && o.IdGamme1 == tarif.IdGamme1 && o.IdGamme2 == tarif.IdGamme2;
         }
 
         /// <summary>
@@ -185,7 +180,7 @@ namespace Veldevo.SageFramework.Managers
         /// </summary>
         public List<TarifRemise> GetListTarifRemiseClient(string numeroTiers, string refArticle, int idGamme1, int idGamme2)
         {
-            return Bareme(o => Is(o.NumeroTiers, numeroTiers), refArticle, idGamme1, idGamme2);
+            return Bareme(o => Same(o.NumeroTiers, numeroTiers), refArticle, idGamme1, idGamme2);
         }
 
         public List<TarifRemise> GetListTarifRemiseClient(string numeroTiers, string refArticle, string intituleGamme1, string intituleGamme2)
@@ -208,7 +203,7 @@ namespace Veldevo.SageFramework.Managers
 
         private List<TarifRemise> Bareme(Func<TarifRemise, bool> owner, string refArticle, int idGamme1, int idGamme2)
         {
-            return Store.Table<TarifRemise>().FindAll(o => owner(o) && Is(o.RefArticle, refArticle) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2).OrderBy(o => o.BorneSuperieure).ToList();
+            return Store.Table<TarifRemise>().FindAll(o => owner(o) && Same(o.RefArticle, refArticle) && o.IdGamme1 == idGamme1 && o.IdGamme2 == idGamme2).OrderBy(o => o.BorneSuperieure).ToList();
         }
 
         /// <summary>
@@ -265,7 +260,7 @@ namespace Veldevo.SageFramework.Managers
 
         private static Func<RemiseFamilleClient, bool> Key(string codeFamille, string numeroTiers)
         {
-            return o => Is(o.CodeFamille, codeFamille) && Is(o.NumeroTiers, numeroTiers);
+            return o => Same(o.CodeFamille, codeFamille) && Same(o.NumeroTiers, numeroTiers);
         }
 
         public RemiseFamilleClient GetRemiseFamilleClient(string codeFamille, string numeroTiers)
@@ -280,12 +275,12 @@ namespace Veldevo.SageFramework.Managers
 
         public List<RemiseFamilleClient> GetListRemiseFamilleClientsParFamille(string codeFamille)
         {
-            return Store.Table<RemiseFamilleClient>().FindAll(o => Is(o.CodeFamille, codeFamille));
+            return Store.Table<RemiseFamilleClient>().FindAll(o => Same(o.CodeFamille, codeFamille));
         }
 
         public List<RemiseFamilleClient> GetListRemiseFamilleClientsParClient(string numeroClient)
         {
-            return Store.Table<RemiseFamilleClient>().FindAll(o => Is(o.NumeroTiers, numeroClient));
+            return Store.Table<RemiseFamilleClient>().FindAll(o => Same(o.NumeroTiers, numeroClient));
         }
 
         /// <summary>

@@ -326,12 +326,13 @@ namespace Veldevo.SageFramework.Managers
     internal static class InfosLibres
     {
         /// <summary>
-        /// The entity's free fields with the given ones set, each replacing the one of its name.
+        /// The entity's free fields with the given ones set, each replacing the one of its name
+        /// (names compare without case).
         /// </summary>
         public static ListInfoLibre Merge(ListInfoLibre current, List<InfoLibre> values)
         {
             ListInfoLibre result = new ListInfoLibre();
-            result.AddRange((current ?? new ListInfoLibre()).Where(o => !values.Any(v => v.Name == o.Name)));
+            result.AddRange((current ?? new ListInfoLibre()).Where(o => !values.Any(v => string.Equals(v.Name, o.Name, StringComparison.OrdinalIgnoreCase))));
             result.AddRange(values);
             return result;
         }
