@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using WebServices100.Core.Core;
 
 namespace WebServices100.Host
@@ -10,6 +11,11 @@ namespace WebServices100.Host
     {
         private static void Main()
         {
+            // Mono's WCF listeners each hold a pool thread, several for every service opened:
+            // with the pool's few threads, the first calls to the whole default list of an
+            // environment wait for minutes.
+            ThreadPool.SetMaxThreads(1000, 1000);
+            ThreadPool.SetMinThreads(1000, 1000);
             IWebService100Core core = new WebService100Core();
             Console.CancelKeyPress += (sender, e) => core.Stop();
             core.Start();
