@@ -36,8 +36,6 @@ namespace WebServices100.Tests
             }
             """, null, "ArticleService", "StockService", "FileService")
         {
-            // The environment's folder holds the multimedia folder where the item files go.
-            Directory.CreateDirectory(Path.Combine(this.Folder, "Multimedia"));
         }
     }
 
