@@ -240,6 +240,9 @@ namespace WebServices100.Tests
 
             Assert.Equal(image, File.ReadAllBytes(MultimediaFile("vis 10.png")));
             Assert.Equal(image, Read(files.PostArticleImage("VIS10")));
+            var articles = new ArticleService(host.Address);
+            articles.Update(articles.GetArticle("VIS10"));
+            Assert.Equal(image, Read(files.GetArticleImage("VIS10")));
             Assert.True(files.DeleteArticleImage("VIS10"));
             Assert.False(File.Exists(MultimediaFile("vis 10.png")));
             Assert.Contains("Aucun nom de fichier associé!", Assert.Throws<FaultException>(() => files.PostArticleImage("VIS10")).Message);

@@ -15,7 +15,7 @@ namespace WebServices100.Tests
               "Client": [ { "NumeroTiers": "CL001", "Intitule": "Dupont SA", "Langue": 1 }, { "NumeroTiers": "CL002", "Intitule": "Martin SARL" } ],
               "Fournisseur": [ { "NumeroTiers": "FO001", "Intitule": "Aciers du Nord", "JoursLivraison": { "Lundi": true } } ],
               "Salarie": [ { "NumeroTiers": "SA001", "Intitule": "Durand Paul" } ],
-              "AutreTiers": [ { "NumeroTiers": "AU001", "Intitule": "Mairie" } ],
+              "AutreTiers": [ { "NumeroTiers": "AU001", "Intitule": "Mairie", "IdCollaborateur": 1 } ],
               "ContactTiers": [ { "Id": 1, "NumeroTiers": "CL001", "Nom": "Dupont", "Prenom": "Anne", "Civilite": 1 } ],
               "AdresseLivraison": [ { "Id": 1, "NumeroTiers": "CL001", "Intitule": "Entrepôt" } ],
               "BanqueTiers": [
@@ -82,6 +82,10 @@ namespace WebServices100.Tests
             service.Insert(new Client { NumeroTiers = "XCL02", Intitule = "Avant" });
 
             Assert.Equal("Après", service.Update(new Client { NumeroTiers = "XCL02", Intitule = "Après" }).Intitule);
+            Tiers mairie = service.GetTiers("AU001");
+            mairie.Intitule = "Mairie de Metz";
+            service.Update(mairie);
+            Assert.Equal("AU001", service.GetList(new CriteriaComparison("IdCollaborateur", ComparisonOperator.Equal, 1)).Single().NumeroTiers);
             Assert.True(service.Delete("XCL02"));
             Assert.Null(service.GetTiers("XCL02"));
         }

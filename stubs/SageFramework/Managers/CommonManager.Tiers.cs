@@ -106,10 +106,17 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
-        /// Replaces the stored third party of the same number and kind.
+        /// Replaces the stored third party of the same number and kind; the price category and the
+        /// collaborator, which the data contract does not carry, keep their stored values.
         /// </summary>
         public void Update(Tiers tiers)
         {
+            Tiers stored = GetTiers(tiers.NumeroTiers);
+            if (stored != null)
+            {
+                tiers.IdCategorieTarifaire = stored.IdCategorieTarifaire;
+                tiers.IdCollaborateur = stored.IdCollaborateur;
+            }
             if (tiers is Client client) Store.Table<Client>().Update(ByNumero(tiers.NumeroTiers), client);
             else if (tiers is Fournisseur fournisseur) Store.Table<Fournisseur>().Update(ByNumero(tiers.NumeroTiers), fournisseur);
             else if (tiers is Salarie salarie) Store.Table<Salarie>().Update(ByNumero(tiers.NumeroTiers), salarie);

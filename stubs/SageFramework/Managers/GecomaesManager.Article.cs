@@ -58,8 +58,21 @@ namespace Veldevo.SageFramework.Managers
                 Store.Table<ArticleStandard>().Insert((ArticleStandard)article);
         }
 
+        /// <summary>
+        /// Replaces the stored item; the image, family, designation and sale price, which the data
+        /// contract does not carry, keep their stored values (FileService sets the image on the stored
+        /// item itself).
+        /// </summary>
         public void Update(Article article, Guid? guidUtilisateur = null)
         {
+            Article stored = GetArticle(article.Reference);
+            if (stored != null)
+            {
+                article.Photo = stored.Photo;
+                article.CodeFamille = stored.CodeFamille;
+                article.Designation = stored.Designation;
+                article.PrixVente = stored.PrixVente;
+            }
             if (article is ArticleGamme gamme)
                 Store.Table<ArticleGamme>().Update(o => IsReference(o, article.Reference), gamme);
             else
