@@ -101,6 +101,7 @@ namespace WebServices100.Tests
 
             Assert.Equal(TypeJournal.Vente, ventes.TypeJournal);
             Assert.Equal(TypeNumerotationPieceJournal.Mensuelle, ventes.TypeNumerotationPiece);
+            Assert.Equal("BQ1", journaux.JournauxCode("bq1").CodeJournal);
             Assert.Equal(new[] { "BQ1", "VTE" }, journaux.GetList(null, new List<Order> { new Order("CodeJournal", OrderType.Ascending) }).Select(o => o.CodeJournal));
         }
 

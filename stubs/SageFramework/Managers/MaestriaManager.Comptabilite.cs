@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Managers
 
         public CompteGeneral GetCompteGeneral(string numeroCompte)
         {
-            return Store.Table<CompteGeneral>().Find(o => o.NumeroCompte == numeroCompte);
+            return Store.Table<CompteGeneral>().Find(o => Same(o.NumeroCompte, numeroCompte));
         }
 
         public IEnumerable<CompteGeneral> GetList(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Managers
 
         public CompteAnalytique GetCompteAnalytique(short idPlanAnalytique, string section)
         {
-            return Store.Table<CompteAnalytique>().Find(o => o.IdPlanAnalytique == idPlanAnalytique && o.Section == section);
+            return Store.Table<CompteAnalytique>().Find(o => o.IdPlanAnalytique == idPlanAnalytique && Same(o.Section, section));
         }
 
         public IEnumerable<CompteAnalytique> GetList(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Managers
 
         public void Update(CompteAnalytique compte)
         {
-            Store.Table<CompteAnalytique>().Update(o => o.IdPlanAnalytique == compte.IdPlanAnalytique && o.Section == compte.Section, compte);
+            Store.Table<CompteAnalytique>().Update(o => o.IdPlanAnalytique == compte.IdPlanAnalytique && Same(o.Section, compte.Section), compte);
         }
     }
 
@@ -119,7 +119,7 @@ namespace Veldevo.SageFramework.Managers
 
         public Journal GetJournal(string code)
         {
-            return Store.Table<Journal>().Find(o => o.CodeJournal == code);
+            return Store.Table<Journal>().Find(o => Same(o.CodeJournal, code));
         }
 
         public IEnumerable<Journal> GetList(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
@@ -144,17 +144,17 @@ namespace Veldevo.SageFramework.Managers
 
         public IEnumerable<Ecriture> GetEcrituresByCompteGeneral(string compte, Periode periode, List<Order> orders, int pageNumber, int rowsPerPage, bool includeEcrituresAnalytiques)
         {
-            return Read(o => o.CompteGeneral == compte && InPeriode(o, periode), orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
+            return Read(o => Same(o.CompteGeneral, compte) && InPeriode(o, periode), orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
         }
 
         public IEnumerable<Ecriture> GetEcrituresByJournal(string codeJournal, Periode periode, List<Order> orders, int pageNumber, int rowsPerPage, bool includeEcrituresAnalytiques)
         {
-            return Read(o => o.CodeJournal == codeJournal && InPeriode(o, periode), orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
+            return Read(o => Same(o.CodeJournal, codeJournal) && InPeriode(o, periode), orders, pageNumber, rowsPerPage, includeEcrituresAnalytiques);
         }
 
         public IEnumerable<Ecriture> GetEcrituresByTiers(string numeroTiers, Periode periode, List<Order> orders, int pageNumber, int rowsPerPage)
         {
-            return Read(o => o.NumeroTiers == numeroTiers && InPeriode(o, periode), orders, pageNumber, rowsPerPage, false);
+            return Read(o => Same(o.NumeroTiers, numeroTiers) && InPeriode(o, periode), orders, pageNumber, rowsPerPage, false);
         }
 
         public IEnumerable<Ecriture> GetListEcritures(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage, bool includeEcrituresAnalytiques)
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Managers
 
         public IEnumerable<EcritureAnalytique> GetListAnalytique(int idPlanAnalytique, string section)
         {
-            return Analytiques.FindAll(o => o.IdPlanAnalytique == idPlanAnalytique && o.Section == section);
+            return Analytiques.FindAll(o => o.IdPlanAnalytique == idPlanAnalytique && Same(o.Section, section));
         }
 
         public IEnumerable<EcritureAnalytique> GetListAnalytique(int idEcriture, int idPlanAnalytique)
@@ -182,7 +182,7 @@ namespace Veldevo.SageFramework.Managers
         /// </summary>
         public string GetLastPiece(string codeJournal, DateTime date)
         {
-            return Ecritures.FindAll(o => o.CodeJournal == codeJournal && o.Date.Year == date.Year && o.Date.Month == date.Month)
+            return Ecritures.FindAll(o => Same(o.CodeJournal, codeJournal) && o.Date.Year == date.Year && o.Date.Month == date.Month)
                 .Select(o => o.NumeroPiece).OrderBy(o => o, StringComparer.Ordinal).LastOrDefault();
         }
 
@@ -227,7 +227,7 @@ namespace Veldevo.SageFramework.Managers
         public IEnumerable<Ecriture> InsertPiece(Ecriture ecriture, Guid? guidCreateur, bool useSageProcess)
         {
             InsertEcritures(new List<Ecriture> { ecriture }, guidCreateur);
-            return Ecritures.FindAll(o => o.CodeJournal == ecriture.CodeJournal && o.NumeroPiece == ecriture.NumeroPiece).Select(o => With(o, true));
+            return Ecritures.FindAll(o => Same(o.CodeJournal, ecriture.CodeJournal) && Same(o.NumeroPiece, ecriture.NumeroPiece)).Select(o => With(o, true));
         }
 
         /// <summary>
