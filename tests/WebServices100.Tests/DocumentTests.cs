@@ -18,7 +18,7 @@ namespace WebServices100.Tests
               ],
               "SoucheVente": [
                 { "Id": 1, "Intitule": "Ventes comptoir", "EstValide": false, "NumerosSuivants": { "FactureVente": "FX00001" } },
-                { "Id": 2, "Intitule": "Ventes", "EstValide": true, "NumerosSuivants": { "FactureVente": "FA00012", "DevisVente": "DE00001" } }
+                { "Id": 2, "Intitule": "Ventes", "EstValide": true, "NumerosSuivants": { "FactureVente": "FA00012", "DevisVente": "DE00001", "BonDeLivraisonVente": "BL00001" } }
               ],
               "DocumentVente": [
                 { "NumeroDocument": "FA00001", "TypeDocument": 6, "NumeroTiers": "CLI001", "Date": "2024-01-10T00:00:00" },
@@ -31,6 +31,7 @@ namespace WebServices100.Tests
               ],
               "DocumentStock": [ { "NumeroDocument": "ME00001", "TypeDocument": 15 } ],
               "DocumentInterne": [ { "NumeroDocument": "DI00001", "TypeDocument": 22 } ],
+              "TarifFournisseur": [ { "RefArticle": "ART1", "NumeroTiers": "FOU001", "Prix": 18 } ],
               "LigneArticle": [ { "Id": 1, "TypeDocument": 9, "NumeroDocument": "BC00001", "NumeroLigne": 1, "RefArticle": "ART1", "Quantite": 4, "PrixUnitaire": 20, "MontantHT": 80 } ],
               "ModeExpedition": [ { "Id": 1, "Intitule": "Transporteur", "TypeFrais": 2, "TypeFranco": 1, "TypeCalcul": 1 } ],
               "ModeleReglement": [ { "Id": 1, "Intitule": "30 jours fin de mois" } ],
@@ -68,6 +69,7 @@ namespace WebServices100.Tests
                 });
 
             Assert.Equal("FA00012", numero);
+            Assert.Equal(1, documents.GetCountDocument(new CriteriaComparison("TotalHT", ComparisonOperator.Equal, 141m)));
             DocumentVente document = Assert.IsType<DocumentVente>(documents.GetDocument(TypeDocument.FactureVente, numero));
             Assert.Equal("CLI003", document.NumeroTiers);
             Assert.Equal(DomaineDocument.Vente, document.Domaine);
@@ -122,6 +124,7 @@ namespace WebServices100.Tests
             });
             Assert.Equal(new[] { 3, 4 }, ajoutees.Select(o => o.NumeroLigne));
             Assert.Equal(4, documents.LignesDocument("DevisVente", numero).Count);
+            Assert.Equal(18m, Assert.IsType<LigneArticle>(documents.InsertLigne(new LigneArticle(TypeDocument.FactureComptabiliseeAchat) { NumeroDocument = "FAC0001", RefArticle = "ART1", Quantite = 1 })).PrixUnitaire);
 
             Assert.True(documents.DeleteLigneDocumentList(new List<int> { ligne.Id, ajoutees[0].Id }));
             Assert.Equal(new[] { 2, 4 }, documents.GetListLigneDocument(TypeDocument.DevisVente, numero).Select(o => o.NumeroLigne));
@@ -286,6 +289,10 @@ namespace WebServices100.Tests
             Assert.Equal("Le document [FactureVente FA09999] est introuvable.", Assert.Throws<FaultException>(() => documents.DeleteDocument(TypeDocument.FactureVente, "FA09999", null)).Message);
             Assert.Equal("Le document [FactureVente FA09999] est introuvable.", Assert.Throws<FaultException>(() => documents.InsertLigne(new LigneTexte(TypeDocument.FactureVente, "x") { NumeroDocument = "FA09999" })).Message);
             Assert.Equal("L'article [ART9] est introuvable.", Assert.Throws<FaultException>(() => documents.InsertLigne(new LigneArticle(TypeDocument.FactureVente) { NumeroDocument = "FA00001", RefArticle = "ART9" })).Message);
+            Assert.Throws<FaultException>(() => documents.InsertDocumentEtLignes(new DocumentVente(TypeDocument.BonDeLivraisonVente) { NumeroTiers = "CLI001" },
+                new List<LigneDocument> { new LigneArticle(TypeDocument.BonDeLivraisonVente) { RefArticle = "ART1", Quantite = 1 }, new LigneArticle(TypeDocument.BonDeLivraisonVente) { RefArticle = "ART9" } }));
+            documents.InsertDocument(new DocumentVente(TypeDocument.BonDeLivraisonVente) { NumeroTiers = "CLI001" });
+            Assert.Equal(new[] { "BL00001" }, documents.DocumentsType("BonDeLivraisonVente").Select(o => o.NumeroDocument));
             Assert.Equal("La ligne de document [9999] est introuvable.", Assert.Throws<FaultException>(() => documents.DeleteLigneDocument(9999)).Message);
             Assert.Equal("Le document [DevisVente FA00001] est introuvable.", Assert.Throws<FaultException>(() => documents.UpdateChampsDocument(TypeDocument.DevisVente, "FA00001", ChampsDocumentUpdate.Reference, "x")).Message);
         }

@@ -185,9 +185,12 @@ namespace WebServices100.Tests
 
             PrixUnitaireLigneArticle avecRemise = tarifs.GetPrixUnitaireLigneArticle(Ligne("CHAISE", "CLI01", 20));
             PrixUnitaireLigneArticle sansRemise = tarifs.GetPrixUnitaireLigneArticle(Ligne("CHAISE", "CLI01", 5));
+            PrixUnitaireLigneArticleParams achat = Ligne("CHAISE", "F001", 5);
+            achat.TypeDocument = TypeDocument.BonDeCommandeAchat;
 
             Assert.Equal((80m, TypePrix.HT, 5m), (avecRemise.PrixUnitaire, avecRemise.TypePrix, avecRemise.Remise));
             Assert.Equal((80m, 0m), (sansRemise.PrixUnitaire, sansRemise.Remise));
+            Assert.Equal(50m, tarifs.GetPrixUnitaireLigneArticle(achat).PrixUnitaire);
         }
 
         [Fact]

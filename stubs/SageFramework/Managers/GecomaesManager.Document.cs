@@ -63,52 +63,52 @@ namespace Veldevo.SageFramework.Managers
 
         public IEnumerable<Document> GetList(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
         {
-            return new SageTable<Document>(Documents().ToList()).GetList(criteria, orders, pageNumber, rowsPerPage).Select(WithTotal);
+            return WithTotals(Documents()).GetList(criteria, orders, pageNumber, rowsPerPage);
         }
 
         public int GetCountDocument(Criteria criteria)
         {
-            return new SageTable<Document>(Documents().ToList()).GetCount(criteria);
+            return WithTotals(Documents()).GetCount(criteria);
         }
 
         public IEnumerable<DocumentAchat> GetListDocumentAchat(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
         {
-            return Store.Table<DocumentAchat>().GetList(criteria, orders, pageNumber, rowsPerPage).Select(WithTotal);
+            return WithTotals(Store.Table<DocumentAchat>().GetList()).GetList(criteria, orders, pageNumber, rowsPerPage);
         }
 
         public int GetCountDocumentAchat(Criteria criteria)
         {
-            return Store.Table<DocumentAchat>().GetCount(criteria);
+            return WithTotals(Store.Table<DocumentAchat>().GetList()).GetCount(criteria);
         }
 
         public IEnumerable<DocumentVente> GetListDocumentVente(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
         {
-            return Store.Table<DocumentVente>().GetList(criteria, orders, pageNumber, rowsPerPage).Select(WithTotal);
+            return WithTotals(Store.Table<DocumentVente>().GetList()).GetList(criteria, orders, pageNumber, rowsPerPage);
         }
 
         public int GetCountDocumentVente(Criteria criteria)
         {
-            return Store.Table<DocumentVente>().GetCount(criteria);
+            return WithTotals(Store.Table<DocumentVente>().GetList()).GetCount(criteria);
         }
 
         public IEnumerable<DocumentStock> GetListDocumentStock(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
         {
-            return Store.Table<DocumentStock>().GetList(criteria, orders, pageNumber, rowsPerPage).Select(WithTotal);
+            return WithTotals(Store.Table<DocumentStock>().GetList()).GetList(criteria, orders, pageNumber, rowsPerPage);
         }
 
         public int GetCountDocumentStock(Criteria criteria)
         {
-            return Store.Table<DocumentStock>().GetCount(criteria);
+            return WithTotals(Store.Table<DocumentStock>().GetList()).GetCount(criteria);
         }
 
         public IEnumerable<DocumentInterne> GetListDocumentInterne(Criteria criteria, List<Order> orders, int pageNumber, int rowsPerPage)
         {
-            return Store.Table<DocumentInterne>().GetList(criteria, orders, pageNumber, rowsPerPage).Select(WithTotal);
+            return WithTotals(Store.Table<DocumentInterne>().GetList()).GetList(criteria, orders, pageNumber, rowsPerPage);
         }
 
         public int GetCountDocumentInterne(Criteria criteria)
         {
-            return Store.Table<DocumentInterne>().GetCount(criteria);
+            return WithTotals(Store.Table<DocumentInterne>().GetList()).GetCount(criteria);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Managers
         public IEnumerable<Document> GetListDocumentEnCoursByDomaine(DomaineDocument domaine, List<Order> orders, int pageNumber, int rowsPerPage)
         {
             List<Document> enCours = Documents().Where(o => o.Domaine == domaine && o.TypeDocument != TypeDocument.FactureComptabiliseeVente && o.TypeDocument != TypeDocument.FactureComptabiliseeAchat).ToList();
-            return new SageTable<Document>(enCours).GetList(null, orders, pageNumber, rowsPerPage).Select(WithTotal);
+            return WithTotals(enCours).GetList(null, orders, pageNumber, rowsPerPage);
         }
 
         /// <summary>
@@ -174,10 +174,12 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
-        /// Stores the header, then its lines under its type and number.
+        /// Stores the header, then its lines under its type and number. The items of the lines are
+        /// checked first: a line that would fail leaves nothing stored and no number taken.
         /// </summary>
         public string InsertEntete(Document document, List<LigneDocument> lignes, Guid? guidCreateur, bool useSageProcess, List<ParametreNomenclature> parametreNomenclatureList)
         {
+            lignes.OfType<LigneArticle>().ToList().ForEach(o => Item(o.RefArticle));
             string numeroDocument = InsertEntete(document, guidCreateur, useSageProcess);
             foreach (LigneDocument ligne in lignes)
             {
@@ -251,8 +253,9 @@ namespace Veldevo.SageFramework.Managers
 
         /// <summary>
         /// Stores the line at the end of its document and gives it its id. An item line takes the
-        /// item's designation and sale price when it gives none; its amount is price times
-        /// quantity. A line with a nomenclature is stored as an item line.
+        /// item's designation and sale price (in a purchase document, its supplier's price where
+        /// there is one) when it gives none; its amount is price times quantity. A line with a
+        /// nomenclature is stored as an item line.
         /// </summary>
         public void InsertLigne(LigneDocument ligne, Guid? guidCreateur, bool useSageProcess, List<DetailParametreNomenclature> detailParametreNomenclatureList)
         {
@@ -273,18 +276,14 @@ namespace Veldevo.SageFramework.Managers
             switch (ligne)
             {
                 case LigneArticle article:
-                    Article item = new ArticleManager(Store).GetArticle(article.RefArticle);
-                    if (item == null)
-                    {
-                        throw new InvalidOperationException($"L'article [{article.RefArticle}] est introuvable.");
-                    }
+                    Article item = Item(article.RefArticle);
                     if (string.IsNullOrWhiteSpace(article.Designation))
                     {
                         article.Designation = item.Designation;
                     }
                     if (article.PrixUnitaire == 0)
                     {
-                        article.PrixUnitaire = item.PrixVente;
+                        article.PrixUnitaire = (document.Domaine == DomaineDocument.Achat ? new TarifManager(Store).GetTarifFournisseur(document.NumeroTiers, item.Reference, 0, 0)?.Prix : null) ?? item.PrixVente;
                     }
                     article.MontantHT = article.PrixUnitaire * article.Quantite;
                     if (article is LigneArticleInsertNomenclature)
@@ -501,6 +500,11 @@ namespace Veldevo.SageFramework.Managers
             return Store.Table<LigneArticle>().Delete(match) + Store.Table<LigneTexte>().Delete(match) + Store.Table<LigneTotal>().Delete(match);
         }
 
+        private Article Item(string refArticle)
+        {
+            return new ArticleManager(Store).GetArticle(refArticle) ?? throw new InvalidOperationException($"L'article [{refArticle}] est introuvable.");
+        }
+
         private Document Existing(TypeDocument typeDocument, string numeroDocument)
         {
             Document document = Documents().FirstOrDefault(Is(typeDocument, numeroDocument));
@@ -521,6 +525,14 @@ namespace Veldevo.SageFramework.Managers
                 document.TotalHT = LignesOf(document.TypeDocument, document.NumeroDocument).OfType<LigneArticle>().Sum(o => o.MontantHT);
             }
             return document;
+        }
+
+        /// <summary>
+        /// The documents with their current totals, for criteria and orders on them.
+        /// </summary>
+        private SageTable<T> WithTotals<T>(IEnumerable<T> documents) where T : Document
+        {
+            return new SageTable<T>(documents.Select(WithTotal).ToList());
         }
 
         /// <summary>

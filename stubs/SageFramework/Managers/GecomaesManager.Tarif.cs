@@ -323,6 +323,8 @@ namespace Veldevo.SageFramework.Managers
         /// customer has none for the item) reached by the quantity, else by the amount (none past
         /// the last step); when the item has no scale there, the customer's discount on the item's
         /// family.
+        /// In a purchase document, the supplier's price, where there is one, comes instead, without
+        /// discount.
         /// </summary>
         public PrixUnitaireLigneArticle GetPrixUnitaireLigneArticle(PrixUnitaireLigneArticleParams parametres)
         {
@@ -332,6 +334,12 @@ namespace Veldevo.SageFramework.Managers
             int idGamme1 = parametres.IdGamme1, idGamme2 = parametres.IdGamme2;
 
             PrixUnitaireLigneArticle prix = new PrixUnitaireLigneArticle { PrixUnitaire = article.PrixVente, TypePrix = WebServices100.Model.DataContract.TypePrix.HT };
+            TarifFournisseur tarifFournisseur = tiers == null || DataModel.Document.DomaineOf(parametres.TypeDocument) != DomaineDocument.Achat ? null : GetTarifFournisseur(tiers.NumeroTiers, article.Reference, idGamme1, idGamme2);
+            if (tarifFournisseur != null)
+            {
+                prix.PrixUnitaire = tarifFournisseur.Prix;
+                return prix;
+            }
             TarifArticle tarifArticle = GetTarifArticle(article.Reference, idCategorieTarifaire, idGamme1, idGamme2);
             if (tarifArticle != null)
             {
