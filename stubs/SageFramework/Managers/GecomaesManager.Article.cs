@@ -33,6 +33,14 @@ namespace Veldevo.SageFramework.Managers
         }
 
         /// <summary>
+        /// The stored item with that reference, or an error when there is none.
+        /// </summary>
+        internal static Article Require(SageStore store, string reference)
+        {
+            return new ArticleManager(store).GetArticle(reference) ?? throw new InvalidOperationException($"L'article [{reference}] est introuvable.");
+        }
+
+        /// <summary>
         /// The item, or null when the reference is unknown.
         /// </summary>
         public Article GetArticle(string reference)

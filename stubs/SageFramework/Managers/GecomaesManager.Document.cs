@@ -179,7 +179,7 @@ namespace Veldevo.SageFramework.Managers
         /// </summary>
         public string InsertEntete(Document document, List<LigneDocument> lignes, Guid? guidCreateur, bool useSageProcess, List<ParametreNomenclature> parametreNomenclatureList)
         {
-            lignes.OfType<LigneArticle>().ToList().ForEach(o => Item(o.RefArticle));
+            lignes.OfType<LigneArticle>().ToList().ForEach(o => ArticleManager.Require(Store, o.RefArticle));
             string numeroDocument = InsertEntete(document, guidCreateur, useSageProcess);
             foreach (LigneDocument ligne in lignes)
             {
@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Managers
             switch (ligne)
             {
                 case LigneArticle article:
-                    Article item = Item(article.RefArticle);
+                    Article item = ArticleManager.Require(Store, article.RefArticle);
                     if (string.IsNullOrWhiteSpace(article.Designation))
                     {
                         article.Designation = item.Designation;
@@ -498,11 +498,6 @@ namespace Veldevo.SageFramework.Managers
         private int DeleteLignes(Func<LigneDocument, bool> match)
         {
             return Store.Table<LigneArticle>().Delete(match) + Store.Table<LigneTexte>().Delete(match) + Store.Table<LigneTotal>().Delete(match);
-        }
-
-        private Article Item(string refArticle)
-        {
-            return new ArticleManager(Store).GetArticle(refArticle) ?? throw new InvalidOperationException($"L'article [{refArticle}] est introuvable.");
         }
 
         private Document Existing(TypeDocument typeDocument, string numeroDocument)

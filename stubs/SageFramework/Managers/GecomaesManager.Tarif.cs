@@ -328,7 +328,7 @@ namespace Veldevo.SageFramework.Managers
         /// </summary>
         public PrixUnitaireLigneArticle GetPrixUnitaireLigneArticle(PrixUnitaireLigneArticleParams parametres)
         {
-            Article article = new ArticleManager(Store).GetArticle(parametres.ReferenceArticle) ?? throw new InvalidOperationException($"L'article [{parametres.ReferenceArticle}] est introuvable.");
+            Article article = ArticleManager.Require(Store, parametres.ReferenceArticle);
             Tiers tiers = string.IsNullOrEmpty(parametres.NumeroTiers) ? null : TiersManager.Require(Store, parametres.NumeroTiers);
             short idCategorieTarifaire = parametres.IdCategorieTarifaire != 0 ? (short)parametres.IdCategorieTarifaire : (tiers?.IdCategorieTarifaire ?? 0);
             int idGamme1 = parametres.IdGamme1, idGamme2 = parametres.IdGamme2;
