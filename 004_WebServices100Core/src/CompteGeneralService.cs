@@ -100,9 +100,7 @@ namespace WebServices100.Core
 
                 var compteSage = CompteGeneralMapper.Instance.Map(compte);
 
-                // The manager is always passed true here, whatever the caller sets in
-                // useSageProcess.
-                sageManager.Maestria.CompteGeneralManager.Insert(compteSage, guidCreateur, true);
+                sageManager.Maestria.CompteGeneralManager.Insert(compteSage, guidCreateur, useSageProcess);
 
                 // The account is reloaded by the caller's NumeroCompte, so that number must match
                 // the key the insert stores.

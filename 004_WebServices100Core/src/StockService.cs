@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WebServices100.Core.Helpers;
 using WebServices100.Core.Mappers;
@@ -311,9 +312,8 @@ namespace WebServices100.Core
                 {
                     invalidParameters.Add("depot");
                 }
-                // decimal.TryParse without a culture uses the current culture, so whether "1.5" or
-                // "1,5" parses depends on the server's settings.
-                if (!decimal.TryParse(quantite, out quantiteT))
+                // A comma or a point is the decimal separator, whatever the server's culture.
+                if (!decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out quantiteT))
                 {
                     invalidParameters.Add("quantite");
                 }

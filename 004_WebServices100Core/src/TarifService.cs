@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Veldevo.SageFramework.Common;
 using WebServices100.Core.Helpers;
@@ -959,14 +960,13 @@ namespace WebServices100.Core
             try
             {
 
-                // The quantity is parsed with decimal.TryParse under the server's current culture.
-                // With a French culture "1,5" parses and "1.5" does not, and under an English
-                // culture the reverse holds.
+                // The quantity takes a comma or a point as its decimal separator, whatever the
+                // server's culture: "1,5" and "1.5" both give one and a half.
                 int tmpidGamme1 = 0, tmpidGamme2 = 0;
                 decimal tmpquantite = 0;
                 if (!int.TryParse(idGamme1, out tmpidGamme1) ||
                     !int.TryParse(idGamme2, out tmpidGamme2) ||
-                    !decimal.TryParse(quantite, out tmpquantite))
+                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "quantite" });
 
@@ -1004,13 +1004,12 @@ namespace WebServices100.Core
             try
             {
 
-                // The amount follows the same culture-dependent parsing as the quantity above, so
-                // callers must send it in the server's number format.
+                // The amount is read as the quantity above.
                 int tmpidGamme1 = 0, tmpidGamme2 = 0;
                 decimal tmpmontant = 0;
                 if (!int.TryParse(idGamme1, out tmpidGamme1) ||
                     !int.TryParse(idGamme2, out tmpidGamme2) ||
-                    !decimal.TryParse(montant, out tmpmontant))
+                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "montant" });
 
@@ -1055,7 +1054,7 @@ namespace WebServices100.Core
                 if (!int.TryParse(idGamme1, out tmpidGamme1) ||
                     !int.TryParse(idGamme2, out tmpidGamme2) ||
                     !short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(quantite, out tmpquantite))
+                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "idCategorieTarifaire", "quantite" });
 
@@ -1097,7 +1096,7 @@ namespace WebServices100.Core
                 if (!int.TryParse(idGamme1, out tmpidGamme1) ||
                     !int.TryParse(idGamme2, out tmpidGamme2) ||
                     !short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(montant, out tmpmontant))
+                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "idCategorieTarifaire", "montant" });
 
@@ -1135,7 +1134,7 @@ namespace WebServices100.Core
                 // The range labels are not parsed, so only the quantity can make this call fail on
                 // parsing.
                 decimal tmpquantite;
-                if (!decimal.TryParse(quantite, out tmpquantite))
+                if (!decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "quantite" });
 
@@ -1172,7 +1171,7 @@ namespace WebServices100.Core
             {
 
                 decimal tmpmontant;
-                if (!decimal.TryParse(montant, out tmpmontant))
+                if (!decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "montant" });
 
@@ -1212,7 +1211,7 @@ namespace WebServices100.Core
                 // The category is parsed before the quantity, and the check stops at the first
                 // failure. Both names are still reported.
                 if (!short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(quantite, out tmpquantite))
+                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idCategorieTarifaire", "quantite" });
 
@@ -1251,7 +1250,7 @@ namespace WebServices100.Core
                 decimal tmpmontant = 0;
 
                 if (!short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(montant, out tmpmontant))
+                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idCategorieTarifaire", "montant" });
 

@@ -212,6 +212,7 @@ namespace WebServices100.Tests
             Assert.Equal(new[] { 10m, 25m, 5m }, stock.GetListLotSerieDisponible("ECROU", 1).Select(o => o.Quantite));
             Assert.Equal(4, stock.LotSeriesArticle("ECROU").Count);
             Assert.Equal(new[] { 10m, 25m }, stock.GetCombinaisonLotSerie("ECROU", 1, 30m).Select(o => o.Quantite));
+            Assert.Equal(new[] { 10m }, stock.CombinaisonLotSeries("ECROU", "1", "1,5").Select(o => o.Quantite));
             Assert.Equal(5, stock.GetListLotSerie().Count);
         }
 
@@ -244,6 +245,11 @@ namespace WebServices100.Tests
             Assert.True(files.DeleteArticleImage("VIS10"));
             Assert.False(File.Exists(MultimediaFile("vis 10.png")));
             Assert.Contains("Aucun nom de fichier associé!", Assert.Throws<FaultException>(() => files.PostArticleImage("VIS10")).Message);
+
+            string ecrase = Path.Combine(host.Folder, "ecrase.bin");
+            File.WriteAllBytes(ecrase, image);
+            WebServices100.Core.Helpers.FileManager.Instance.Upload(new byte[] { 1, 2, 3 }, ecrase);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(ecrase));
         }
 
         [Fact]

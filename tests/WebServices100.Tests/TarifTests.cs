@@ -133,6 +133,7 @@ namespace WebServices100.Tests
             ITarifService tarifs = Tarifs();
 
             Assert.Equal(5m, tarifs.GetTarifRemiseSurQuantiteByClientAndRefArticle("CLI01", "CHAISE", "20").Remise);
+            Assert.Equal(0m, tarifs.GetTarifRemiseSurQuantiteByClientAndRefArticle("CLI01", "CHAISE", "2,5").Remise);
             Assert.Null(tarifs.GetTarifRemiseSurQuantiteByClientAndRefArticle("CLI01", "CHAISE", "2000"));
             Assert.Null(tarifs.GetTarifRemiseSurMontantByClientAndRefArticle("CLI01", "CHAISE", "20"));
             Assert.Equal(3m, tarifs.GetTarifRemiseSurMontantByCategorieTarifaireAndRefArticle("2", "CHAISE", "5000").Remise);

@@ -123,12 +123,12 @@ namespace WebServices100.Core.Configuration
             ServiceMetadataBehavior metadataBehavior =
                 (ServiceMetadataBehavior)service.Description.Behaviors.Where(o => o.GetType() == typeof(ServiceMetadataBehavior)).FirstOrDefault();
             if (metadataBehavior == null)
+            {
                 metadataBehavior = new ServiceMetadataBehavior();
+                service.Description.Behaviors.Add(metadataBehavior);
+            }
 
             metadataBehavior.HttpGetEnabled = true;
-            // Adding the behaviour found in the collection again fails on a keyed behaviour
-            // collection; this only works when none was configured.
-            service.Description.Behaviors.Add(metadataBehavior);
         }
 
         private void SetServiceDebugBehavior(ServiceHost service)

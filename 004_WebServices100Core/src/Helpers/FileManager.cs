@@ -68,10 +68,9 @@ namespace WebServices100.Core.Helpers
 
         public void Upload(byte[] content, string fullPath)
         {
-            // OpenWrite does not truncate, so a shorter byte array leaves old trailing bytes of an
-            // existing file. The environment's folder may not hold the multimedia folder yet.
+            // The environment's folder may not hold the multimedia folder yet.
             Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
-            using (Stream file = File.OpenWrite(fullPath))
+            using (Stream file = File.Create(fullPath))
             {
                 file.Write(content, 0, content.Length);
             }

@@ -44,8 +44,7 @@ namespace WebServices100.Core.Mappers
         }
 
         /// <summary>
-        /// A null list gives an empty list, never null. The null-skip below never drops anything,
-        /// because the single-item overload does not return null for a non-null item.
+        /// A null list gives an empty list, never null; null items are skipped.
         /// </summary>
         public List<Abonnement> Map(IList<DC.Abonnement> list)
         {
@@ -69,8 +68,10 @@ namespace WebServices100.Core.Mappers
         /// </summary>
         public Abonnement Map(DC.Abonnement objet)
         {
-            // Unlike the other single-item overloads, this one has no null guard, so a null item
-            // in the list fails at the explicit assignments below.
+            if (objet == null)
+            {
+                return null;
+            }
             var abonnement = Omu.ValueInjecter.Mapper.Map<Abonnement>(objet);
 
             // These properties are copied by hand after the convention-based copy; the

@@ -76,13 +76,9 @@ namespace WebServices100.Core.Mappers
             return banqueTiers;
         }
 
-        /// <summary>
-        /// The assignment compiles only because the contract's Structure type accepts the framework
-        /// value directly, with no cast needed in this direction.
-        /// </summary>
         private void CompleteWebModel(Model.DataContract.BanqueTiers webObject, BanqueTiers objet)
         {
-            webObject.Structure = objet.Structure;
+            webObject.Structure = (Model.DataContract.StructureCompteBancaire)objet.Structure;
         }
 
         private void CompleteSageModel(BanqueTiers result, Model.DataContract.BanqueTiers objet)

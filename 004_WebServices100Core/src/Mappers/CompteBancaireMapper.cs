@@ -73,7 +73,7 @@ namespace WebServices100.Core.Mappers
 
         private void CompleteWebModel(WebServices100.Model.DataContract.CompteBancaire webObject, Veldevo.SageFramework.DataModel.CompteBancaire objet)
         {
-            webObject.Structure = objet.Structure;
+            webObject.Structure = (WebServices100.Model.DataContract.StructureCompteBancaire)(short)objet.Structure;
         }
 
         /// <summary>

@@ -57,11 +57,7 @@ namespace WebServices100.Core.Mappers
                 return null;
             return Mapper.Map<Model.DataContract.Gamme>(objet);
         }
-        /// <summary>
-        /// The source is a ContactTiers exchange object. Only properties whose name and type also
-        /// exist on Gamme are filled, and the rest keep their defaults.
-        /// </summary>
-        public Veldevo.SageFramework.DataModel.Gamme Map(Model.DataContract.ContactTiers objet)
+        public Veldevo.SageFramework.DataModel.Gamme Map(Model.DataContract.Gamme objet)
         {
             if (objet == null)
                 return null;

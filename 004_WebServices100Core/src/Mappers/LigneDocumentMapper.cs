@@ -256,6 +256,22 @@ namespace WebServices100.Core.Mappers
 
         }
 
+        public WebServices100.Model.DataContract.LigneArticleInsertNomenclature Map(LigneArticleInsertNomenclature objet)
+        {
+            if (objet == null)
+                return null;
+            // Same explicit copies as the plain article line, plus the component list.
+            var art = Mapper.Map<WebServices100.Model.DataContract.LigneArticleInsertNomenclature>(objet);
+            art.LigneTTC = objet.LigneTTC;
+            art.RemiseType1 = objet.RemiseType1;
+            art.RemiseType2 = objet.RemiseType2;
+            art.RemiseType3 = objet.RemiseType3;
+            art.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            if (objet.Nomenclature != null)
+                art.Nomenclature = ParametreNomenclatureMapper.Instance.Map(objet.Nomenclature);
+            return art;
+        }
+
         public Veldevo.SageFramework.DataModel.LigneTexte Map(WebServices100.Model.DataContract.LigneTexte objet)
         {
             if (objet == null)

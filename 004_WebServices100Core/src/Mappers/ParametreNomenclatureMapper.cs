@@ -41,11 +41,15 @@ namespace WebServices100.Core.Mappers
         }
 
         /// <summary>
-        /// Null parameters are dropped from the result.
+        /// A null input gives an empty list. Null parameters are dropped from the result.
         /// </summary>
         public List<WebServices100.Model.DataContract.ParametreNomenclature> Map(List<ParametreNomenclature> list)
         {
             var data = new List<WebServices100.Model.DataContract.ParametreNomenclature>();
+
+            if (list is null)
+                return data;
+
             foreach (var item in list)
             {
                 var mapItem = Map(item);

@@ -84,12 +84,13 @@ namespace WebServices100.Core.Mappers
         }
 
         /// <summary>
-        /// In the data-model-to-web direction, both fields are assigned directly.
+        /// Each data-model value is converted to its web enum through its number, as in the other
+        /// direction.
         /// </summary>
         private void CompleteWebModel(WebServices100.Model.DataContract.StructureCompte webObject, Veldevo.SageFramework.DataModel.StructureCompte objet)
         {
-            webObject.StructureCompteBancaire = objet.StructureCompteBancaire;
-            webObject.CodePaysControleCle = objet.CodePaysControleCle;
+            webObject.StructureCompteBancaire = (WebServices100.Model.DataContract.StructureCompteBancaire)(short)objet.StructureCompteBancaire;
+            webObject.CodePaysControleCle = (WebServices100.Model.DataContract.CodePaysControleCle)(short)objet.CodePaysControleCle;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Veldevo.SageFramework.DataModel
         public int IdBanque { get; set; }
         public string Abrege { get; set; }
         public string Intitule { get; set; }
-        public WebServices100.Model.DataContract.StructureCompteBancaire Structure { get; set; }
+        public StructureCompteBancaire Structure { get; set; }
     }
 
     public class ContactBanque

@@ -6,6 +6,6 @@ namespace Veldevo.SageFramework.DataModel
         public int Id { get; set; }
         public string NumeroTiers { get; set; }
         public bool EstPrincipale { get; set; }
-        public WebServices100.Model.DataContract.StructureCompteBancaire Structure { get; set; }
+        public StructureCompteBancaire Structure { get; set; }
     }
 }

@@ -47,8 +47,8 @@ namespace Veldevo.SageFramework.DataModel
         public bool ChampNumeroCompteAlphanumerique { get; set; }
         public ushort LongueurChampCle { get; set; }
         public bool ChampCleAlphanumerique { get; set; }
-        public WebServices100.Model.DataContract.StructureCompteBancaire StructureCompteBancaire { get; set; }
-        public WebServices100.Model.DataContract.CodePaysControleCle CodePaysControleCle { get; set; }
+        public StructureCompteBancaire StructureCompteBancaire { get; set; }
+        public CodePaysControleCle CodePaysControleCle { get; set; }
     }
 
     public class Journal

@@ -107,7 +107,7 @@ namespace Veldevo.SageFramework.Managers
 
         public StructureCompte Get(StructureCompteBancaire structure)
         {
-            return Store.Table<StructureCompte>().Find(o => o.StructureCompteBancaire == (WebServices100.Model.DataContract.StructureCompteBancaire)structure);
+            return Store.Table<StructureCompte>().Find(o => o.StructureCompteBancaire == structure);
         }
     }
 
