@@ -6,6 +6,7 @@ namespace WebServices100.Model.DataContract
     /// <summary>
     /// Condition de réglément.
     /// </summary>
+    [DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
     public class ConditionReglement
     {
         #region properties

@@ -207,9 +207,7 @@ namespace WebServices100.Model.DataContract
 
             set
             {
-                // Edits to the label that change only letter case are dropped. The earlier casing
-                // is kept.
-                if ( string.Equals( _libelle, value, StringComparison.OrdinalIgnoreCase ) )
+                if ( string.Equals( _libelle, value, StringComparison.Ordinal ) )
                 {
                     return;
                 }
@@ -371,9 +369,7 @@ namespace WebServices100.Model.DataContract
 
             set
             {
-                // The URL is compared without regard to case. A new URL that differs only in case
-                // is ignored, and the stored URL keeps its original casing.
-                if ( string.Equals( _urlPaiementLigne, value, StringComparison.OrdinalIgnoreCase ) )
+                if ( string.Equals( _urlPaiementLigne, value, StringComparison.Ordinal ) )
                 {
                     return;
                 }

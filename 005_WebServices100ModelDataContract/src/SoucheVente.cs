@@ -38,9 +38,7 @@ namespace WebServices100.Model.DataContract
 
             set
             {
-                // Ignores case. Renaming the series with only a change in letter case has no
-                // effect and raises no notification.
-                if ( string.Equals( _intitule, value, StringComparison.OrdinalIgnoreCase ) )
+                if ( string.Equals( _intitule, value, StringComparison.Ordinal ) )
                 {
                     return;
                 }

@@ -114,6 +114,7 @@ namespace WebServices100.Tests
             Assert.Equal(45, definies.Single().NbJour);
             Assert.Equal(TypeRepartitionReglement.Equilibre, abonnements.GetConditionReglementByIdAbonnement(id).Single().TypeRepartition);
             Assert.Equal(30, abonnements.ConditionReglementByIdAbonnement("1").Single().NbJour);
+            Assert.StartsWith("[{\"IdReglement\":2,\"TypeConditionReglement\":", host.PostJson("AbonnementService", "ConditionReglementByIdAbonnement", "{\"idAbonnement\":\"1\"}").Body);
         }
 
         [Fact]
