@@ -64,7 +64,7 @@ namespace WebServices100.Proxy
 
         public bool CollaborateurInUse(string nom, string prenom)
         {
-            return channel.IsCollaborateurInUse(nom, prenom);
+            return channel.CollaborateurInUse(nom, prenom);
         }
 
         public bool IsCompteGeneralInUse(string numCompte)
