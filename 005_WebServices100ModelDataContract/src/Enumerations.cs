@@ -988,7 +988,7 @@ namespace WebServices100.Model.DataContract
     }
 
     /// <summary>
-    /// Version Sage visée par une configuration (used by the 004 configuration).
+    /// Version Sage visée par une configuration (used by the configuration of WebServices100.Core).
     /// </summary>
     [DataContract(Namespace = "http://www.veldevo.lu/WebServices100")]
     public enum VersionSage
