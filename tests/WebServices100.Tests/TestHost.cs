@@ -57,7 +57,7 @@ namespace WebServices100.Tests
         public string Folder { get; }
 
         /// <summary>
-        /// A SOAP channel for a service that has no proxy in 002.
+        /// A SOAP channel for a service that has no proxy in WebServices100.Proxy.
         /// </summary>
         public T Channel<T>()
         {
