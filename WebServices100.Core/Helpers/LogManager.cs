@@ -123,9 +123,7 @@ namespace WebServices100.Core.Helpers
                     // throws.
                     using (StreamWriter fileWriter = new StreamWriter(fullPath, true, Encoding.Default))
                     {
-                        string log_data = string.Format("[{0}] : {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), data);
-
-                        fileWriter.WriteLine(log_data);
+                        fileWriter.WriteLine(string.Format("[{0}] : {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), data));
                     }
                 }
             }

@@ -62,8 +62,7 @@ namespace WebServices100.Core.Mappers
             }
             // A null input gives null; every property comes from ValueInjecter's name-and-type
             // matching.
-            var c = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.CombinaisonGammeArticle>(objet);
-            return c;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.CombinaisonGammeArticle>(objet);
         }
 
         public CombinaisonGammeArticle Map(WebServices100.Model.DataContract.CombinaisonGammeArticle objet)
@@ -72,8 +71,7 @@ namespace WebServices100.Core.Mappers
             {
                 return null;
             }
-            var c = Omu.ValueInjecter.Mapper.Map<CombinaisonGammeArticle>(objet);
-            return c;
+            return Omu.ValueInjecter.Mapper.Map<CombinaisonGammeArticle>(objet);
         }
     }
 }

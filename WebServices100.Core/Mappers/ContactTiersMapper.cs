@@ -112,8 +112,7 @@ namespace WebServices100.Core.Mappers
 
             // Convention copy only. A property that needs conversion must be assigned by hand
             // after this call, as Civilite is for contacts.
-            var tmp = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.ServiceContact>(objet);
-            return tmp;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.ServiceContact>(objet);
         }
 
         /// <summary>
@@ -144,8 +143,7 @@ namespace WebServices100.Core.Mappers
                 return null;
             }
 
-            var tmp = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.TypeContact>(objet);
-            return tmp;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.TypeContact>(objet);
         }
 
         #endregion

@@ -54,8 +54,7 @@ namespace WebServices100.Core.Mappers
                 return null;
 
             // Only properties with the same name on both types are carried over.
-            var result = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.Devise>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.Devise>(objet);
         }
 
         public Veldevo.SageFramework.DataModel.Devise Map(WebServices100.Model.DataContract.Devise objet)
@@ -63,8 +62,7 @@ namespace WebServices100.Core.Mappers
             if (objet == null)
                 return null;
 
-            var result = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.Devise>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.Devise>(objet);
         }
 	}
 }

@@ -55,8 +55,7 @@ namespace WebServices100.Core.Mappers
                 return null;
 
             // Only properties with the same name on both types are carried over.
-            var result = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.Periode>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.Periode>(objet);
         }
 
         public Veldevo.SageFramework.DataModel.Periode Map(WebServices100.Model.DataContract.Periode objet)
@@ -64,8 +63,7 @@ namespace WebServices100.Core.Mappers
             if (objet == null)
                 return null;
 
-            var result = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.Periode>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.Periode>(objet);
         }
 	}
 }

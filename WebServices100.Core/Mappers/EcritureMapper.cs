@@ -164,8 +164,7 @@ namespace WebServices100.Core.Mappers
             if (objet == null)
                 return null;
 
-            var result = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.EcritureAnalytique>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.EcritureAnalytique>(objet);
         }
 
         public Veldevo.SageFramework.DataModel.EcritureAnalytique Map(WebServices100.Model.DataContract.EcritureAnalytique objet)
@@ -173,8 +172,7 @@ namespace WebServices100.Core.Mappers
             if (objet == null)
                 return null;
 
-            var result = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.EcritureAnalytique>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.EcritureAnalytique>(objet);
         }
 	}
 }

@@ -55,8 +55,7 @@ namespace WebServices100.Core.Mappers
 
             // No fields are set explicitly, so only properties with the same name on both types
             // are carried over.
-            var result = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.RegistreRevision>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.RegistreRevision>(objet);
         }
 
         public Veldevo.SageFramework.DataModel.RegistreRevision Map(WebServices100.Model.DataContract.RegistreRevision objet)
@@ -64,8 +63,7 @@ namespace WebServices100.Core.Mappers
             if (objet == null)
                 return null;
 
-            var result = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.RegistreRevision>(objet);
-            return result;
+            return Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.RegistreRevision>(objet);
         }
 	}
 }
