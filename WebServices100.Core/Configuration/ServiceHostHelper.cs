@@ -90,8 +90,8 @@ namespace WebServices100.Core.Configuration
             }
             if (isRest)
             {
-                ServiceEndpoint endpoitn = service.AddServiceEndpoint(interfaceType, isStreamed ? this.GetWebHttpBindingStreamed() : this.GetWebHttpBinding(), "rest");
-                endpoitn.EndpointBehaviors.Add(this.GetWebHttpBehavior());
+                ServiceEndpoint endpoint = service.AddServiceEndpoint(interfaceType, isStreamed ? this.GetWebHttpBindingStreamed() : this.GetWebHttpBinding(), "rest");
+                endpoint.EndpointBehaviors.Add(this.GetWebHttpBehavior());
             }
 
             // The mex endpoint is always added, even when neither SOAP nor REST is requested, so a

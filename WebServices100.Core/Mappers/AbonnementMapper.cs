@@ -217,12 +217,10 @@ namespace WebServices100.Core.Mappers
             {
                 return null;
             }
-            // The fully qualified name is needed because the local variable has the same name as
-            // the target type.
-            var AbonnementLigneTotal = Omu.ValueInjecter.Mapper.Instance.Map<Veldevo.SageFramework.DataModel.AbonnementLigneTotal>(objet);
-            AbonnementLigneTotal.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
-            AbonnementLigneTotal.Reconduction = objet.Reconduction;
-            return AbonnementLigneTotal;
+            var abonnementLigneTotal = Omu.ValueInjecter.Mapper.Instance.Map<Veldevo.SageFramework.DataModel.AbonnementLigneTotal>(objet);
+            abonnementLigneTotal.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            abonnementLigneTotal.Reconduction = objet.Reconduction;
+            return abonnementLigneTotal;
         }
 
         /// <summary>
@@ -262,11 +260,11 @@ namespace WebServices100.Core.Mappers
             {
                 periodes.ForEach((obj) =>
                 {
-                    var objet = Omu.ValueInjecter.Mapper.Instance.Map<Veldevo.SageFramework.DataModel.AbonnementPeriode>(obj);
+                    var periode = Omu.ValueInjecter.Mapper.Instance.Map<Veldevo.SageFramework.DataModel.AbonnementPeriode>(obj);
                     // The periodicity state is set by hand after the generic copy, as the other
                     // direction also does.
-                    objet.AbonnementEtatPeriodicite = obj.AbonnementEtatPeriodicite;
-                    result.Add(objet);
+                    periode.AbonnementEtatPeriodicite = obj.AbonnementEtatPeriodicite;
+                    result.Add(periode);
                 });
             }
             return result;
@@ -298,30 +296,30 @@ namespace WebServices100.Core.Mappers
         /// </summary>
         public DC.Abonnement Map(Veldevo.SageFramework.DataModel.Abonnement objet)
         {
-            DC.Abonnement Abonnement = null;
+            DC.Abonnement abonnement = null;
             if (objet != null)
             {
-                Abonnement = Omu.ValueInjecter.Mapper.Map<DC.Abonnement>(objet);
+                abonnement = Omu.ValueInjecter.Mapper.Map<DC.Abonnement>(objet);
 
-                Abonnement.AbonnementType = objet.AbonnementType;
-                Abonnement.AbonnementTypeTiers = objet.AbonnementTypeTiers;
-                Abonnement.SourceCategorieComptable = objet.SourceCategorieComptable;
-                Abonnement.SourceContact = objet.SourceContact;
-                Abonnement.SourceDepot = objet.SourceDepot;
-                Abonnement.SourceEcheance = objet.SourceEcheance;
-                Abonnement.SourceEntete = objet.SourceEntete;
-                Abonnement.SourceEscompte = objet.SourceEscompte;
-                Abonnement.SourceRemise = objet.SourceRemise;
-                Abonnement.SourceRepresentant = objet.SourceRepresentant;
-                Abonnement.SourceTarif = objet.SourceTarif;
-                Abonnement.TypeDelaiPreavis = objet.TypeDelaiPreavis;
-                Abonnement.TypeDureeAbonnement = objet.TypeDureeAbonnement;
-                Abonnement.TypeGeneration = objet.TypeGeneration;
-                Abonnement.TypeLivraison = objet.TypeLivraison;
-                Abonnement.TypePeriodicite = objet.TypePeriodicite;
-                Abonnement.TypeReconduction = objet.TypeReconduction;
+                abonnement.AbonnementType = objet.AbonnementType;
+                abonnement.AbonnementTypeTiers = objet.AbonnementTypeTiers;
+                abonnement.SourceCategorieComptable = objet.SourceCategorieComptable;
+                abonnement.SourceContact = objet.SourceContact;
+                abonnement.SourceDepot = objet.SourceDepot;
+                abonnement.SourceEcheance = objet.SourceEcheance;
+                abonnement.SourceEntete = objet.SourceEntete;
+                abonnement.SourceEscompte = objet.SourceEscompte;
+                abonnement.SourceRemise = objet.SourceRemise;
+                abonnement.SourceRepresentant = objet.SourceRepresentant;
+                abonnement.SourceTarif = objet.SourceTarif;
+                abonnement.TypeDelaiPreavis = objet.TypeDelaiPreavis;
+                abonnement.TypeDureeAbonnement = objet.TypeDureeAbonnement;
+                abonnement.TypeGeneration = objet.TypeGeneration;
+                abonnement.TypeLivraison = objet.TypeLivraison;
+                abonnement.TypePeriodicite = objet.TypePeriodicite;
+                abonnement.TypeReconduction = objet.TypeReconduction;
             }
-            return Abonnement;
+            return abonnement;
         }
 
         /// <summary>
@@ -475,10 +473,10 @@ namespace WebServices100.Core.Mappers
             {
                 return null;
             }
-            var AbonnementLigneTotal = Omu.ValueInjecter.Mapper.Map<DataContract.AbonnementLigneTotal>(objet);
-            AbonnementLigneTotal.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
-            AbonnementLigneTotal.Reconduction = objet.Reconduction;
-            return AbonnementLigneTotal;
+            var abonnementLigneTotal = Omu.ValueInjecter.Mapper.Map<DataContract.AbonnementLigneTotal>(objet);
+            abonnementLigneTotal.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            abonnementLigneTotal.Reconduction = objet.Reconduction;
+            return abonnementLigneTotal;
         }
 
         /// <summary>

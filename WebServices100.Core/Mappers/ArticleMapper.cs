@@ -51,7 +51,7 @@ namespace WebServices100.Core.Mappers
 
         public List<Model.DataContract.Article> Map(List<Article> list)
         {
-            List<Model.DataContract.Article> list2 = new List<Model.DataContract.Article>();
+            List<Model.DataContract.Article> articles = new List<Model.DataContract.Article>();
             // A null list throws here, unlike the other list overloads, which return an empty list
             // for null.
             foreach (Article item in list)
@@ -60,14 +60,14 @@ namespace WebServices100.Core.Mappers
                 // subtype is silently dropped, so the result can be shorter than the input.
                 if (item is ArticleStandard)
                 {
-                    list2.Add(Map(item as ArticleStandard));
+                    articles.Add(Map(item as ArticleStandard));
                 }
                 else if (item is ArticleGamme)
                 {
-                    list2.Add(Map(item as ArticleGamme));
+                    articles.Add(Map(item as ArticleGamme));
                 }
             }
-            return list2;
+            return articles;
         }
 
         /// <summary>

@@ -59,39 +59,39 @@ namespace WebServices100.Core.Mappers
             // null criteria.
             if (objet is WebServices100.Model.DataContract.CriteriaComparison)
             {
-                var obj = objet as WebServices100.Model.DataContract.CriteriaComparison;
+                var criteriaComparison = objet as WebServices100.Model.DataContract.CriteriaComparison;
                 // Enum values are sent as their number, for example a member worth 3 becomes 3,
                 // and the caller's criteria object is changed in place. Unboxing to int needs an
                 // enum whose underlying type is int; any other underlying type throws
                 // InvalidCastException.
-                if (obj.Value is Enum)
+                if (criteriaComparison.Value is Enum)
                 {
-                    obj.Value = (int)obj.Value;
+                    criteriaComparison.Value = (int)criteriaComparison.Value;
                 }
 
-                return new Veldevo.SageFramework.DataModel.CriteriaComparison(obj.FieldName, obj.Operator, obj.Value);
+                return new Veldevo.SageFramework.DataModel.CriteriaComparison(criteriaComparison.FieldName, criteriaComparison.Operator, criteriaComparison.Value);
             }
 
             if (objet is WebServices100.Model.DataContract.CriteriaIn)
             {
-                var obj = objet as WebServices100.Model.DataContract.CriteriaIn;
+                var criteriaIn = objet as WebServices100.Model.DataContract.CriteriaIn;
                 // Values is passed on without conversion, so enum values inside it are not turned
                 // into numbers.
-                return new Veldevo.SageFramework.DataModel.CriteriaIn(obj.FieldName, obj.IsIn, obj.Values);
+                return new Veldevo.SageFramework.DataModel.CriteriaIn(criteriaIn.FieldName, criteriaIn.IsIn, criteriaIn.Values);
             }
 
             if (objet is WebServices100.Model.DataContract.CriteriaLogical)
             {
-                var obj = objet as WebServices100.Model.DataContract.CriteriaLogical;
+                var criteriaLogical = objet as WebServices100.Model.DataContract.CriteriaLogical;
                 List<Veldevo.SageFramework.DataModel.Criteria> list = new List<Veldevo.SageFramework.DataModel.Criteria>();
                 // Operands are mapped recursively. One that maps to null is still added, as a null
                 // entry.
-                foreach (var item in obj.OperandCollection)
+                foreach (var item in criteriaLogical.OperandCollection)
                 {
                     list.Add(Map(item));
                 }
 
-                return new Veldevo.SageFramework.DataModel.CriteriaLogical(obj.Operator, list);
+                return new Veldevo.SageFramework.DataModel.CriteriaLogical(criteriaLogical.Operator, list);
             }
 
             return null;
@@ -128,12 +128,12 @@ namespace WebServices100.Core.Mappers
             {
                 listConditionReglements.ForEach(obj =>
                 {
-                    var tmp = Omu.ValueInjecter.Mapper.Instance.Map<Veldevo.SageFramework.DataModel.ConditionReglement>(obj);
+                    var conditionReglement = Omu.ValueInjecter.Mapper.Instance.Map<Veldevo.SageFramework.DataModel.ConditionReglement>(obj);
                     // Set by hand after the convention copy, so the source values are always
                     // carried over.
-                    tmp.TypeRepartition = obj.TypeRepartition;
-                    tmp.TypeConditionReglement = obj.TypeConditionReglement;
-                    result.Add(tmp);
+                    conditionReglement.TypeRepartition = obj.TypeRepartition;
+                    conditionReglement.TypeConditionReglement = obj.TypeConditionReglement;
+                    result.Add(conditionReglement);
                 });
             }
 
@@ -151,12 +151,12 @@ namespace WebServices100.Core.Mappers
             {
                 foreach (Veldevo.SageFramework.DataModel.ConditionReglementDocument item in listConditionReglements)
                 {
-                    var tmp = Omu.ValueInjecter.Mapper.Instance.Map<WebServices100.Model.DataContract.ConditionReglementDocument>(item);
-                    tmp.DomaineDocument = item.DomaineDocument;
-                    tmp.TypeDocument = item.TypeDocument;
-                    tmp.TypeDocumentOrigine = item.TypeDocumentOrigine;
-                    tmp.TypeReglement = item.TypeReglement;
-                    result.Add(tmp);
+                    var conditionReglement = Omu.ValueInjecter.Mapper.Instance.Map<WebServices100.Model.DataContract.ConditionReglementDocument>(item);
+                    conditionReglement.DomaineDocument = item.DomaineDocument;
+                    conditionReglement.TypeDocument = item.TypeDocument;
+                    conditionReglement.TypeDocumentOrigine = item.TypeDocumentOrigine;
+                    conditionReglement.TypeReglement = item.TypeReglement;
+                    result.Add(conditionReglement);
                 }
             }
 

@@ -63,10 +63,10 @@ namespace WebServices100.Core.Mappers
                 return null;
             }
 
-            var tmp = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.ContactTiers>(objet);
+            var contactTiers = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.ContactTiers>(objet);
             // Civilite is assigned after the convention copy, so the source value always wins.
-            tmp.Civilite = objet.Civilite;
-            return tmp;
+            contactTiers.Civilite = objet.Civilite;
+            return contactTiers;
         }
 
         public Veldevo.SageFramework.DataModel.ContactTiers Map(WebServices100.Model.DataContract.ContactTiers objet)
@@ -76,10 +76,10 @@ namespace WebServices100.Core.Mappers
                 return null;
             }
 
-            var tmp = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.ContactTiers>(objet);
+            var contactTiers = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.ContactTiers>(objet);
             // Mirror of the mapping above; keep both directions in step.
-            tmp.Civilite = objet.Civilite;
-            return tmp;
+            contactTiers.Civilite = objet.Civilite;
+            return contactTiers;
         }
 
         /// <summary>

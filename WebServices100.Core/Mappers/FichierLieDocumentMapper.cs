@@ -70,11 +70,11 @@ namespace WebServices100.Core.Mappers
                 return null;
             }
 
-            var tmp = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.FichierLieDocument>(objet);
+            var fichierLieDocument = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.FichierLieDocument>(objet);
             // TypeDocument is assigned after the convention copy so the source value always wins.
             // The reverse mapping does the same.
-            tmp.TypeDocument = objet.TypeDocument;
-            return tmp;
+            fichierLieDocument.TypeDocument = objet.TypeDocument;
+            return fichierLieDocument;
         }
 
         public Veldevo.SageFramework.DataModel.FichierLieDocument Map(WebServices100.Model.DataContract.FichierLieDocument objet)
@@ -84,9 +84,9 @@ namespace WebServices100.Core.Mappers
                 return null;
             }
 
-            var tmp = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.FichierLieDocument>(objet);
-            tmp.TypeDocument = objet.TypeDocument;
-            return tmp;
+            var fichierLieDocument = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.FichierLieDocument>(objet);
+            fichierLieDocument.TypeDocument = objet.TypeDocument;
+            return fichierLieDocument;
         }
 
         #endregion

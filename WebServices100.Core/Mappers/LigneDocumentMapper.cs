@@ -276,36 +276,36 @@ namespace WebServices100.Core.Mappers
         {
             if (objet == null)
                 return null;
-            var art = Mapper.Map<Veldevo.SageFramework.DataModel.LigneTexte>(objet);
-            art.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
-            return art;
+            var ligne = Mapper.Map<Veldevo.SageFramework.DataModel.LigneTexte>(objet);
+            ligne.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            return ligne;
         }
 
         public WebServices100.Model.DataContract.LigneTexte Map(Veldevo.SageFramework.DataModel.LigneTexte objet)
         {
             if (objet == null)
                 return null;
-            var art = Mapper.Map<WebServices100.Model.DataContract.LigneTexte>(objet);
-            art.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
-            return art;
+            var ligne = Mapper.Map<WebServices100.Model.DataContract.LigneTexte>(objet);
+            ligne.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            return ligne;
         }
 
         public Veldevo.SageFramework.DataModel.LigneTotal Map(WebServices100.Model.DataContract.LigneTotal objet)
         {
             if (objet == null)
                 return null;
-            var art = Mapper.Map<Veldevo.SageFramework.DataModel.LigneTotal>(objet);
-            art.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
-            return art;
+            var ligne = Mapper.Map<Veldevo.SageFramework.DataModel.LigneTotal>(objet);
+            ligne.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            return ligne;
         }
 
         public WebServices100.Model.DataContract.LigneTotal Map(Veldevo.SageFramework.DataModel.LigneTotal objet)
         {
             if (objet == null)
                 return null;
-            var art = Mapper.Map<WebServices100.Model.DataContract.LigneTotal>(objet);
-            art.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
-            return art;
+            var ligne = Mapper.Map<WebServices100.Model.DataContract.LigneTotal>(objet);
+            ligne.InfosLibres = InfoLibreMapper.Instance.Map(objet.InfosLibres);
+            return ligne;
         }
 
     }

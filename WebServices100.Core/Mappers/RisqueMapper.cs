@@ -62,9 +62,9 @@ namespace WebServices100.Core.Mappers
             if (objet == null) return null;
             // Action is assigned explicitly after the convention copy, which is relied on not to
             // carry it; without this line the contract's Action keeps its default.
-            WebServices100.Model.DataContract.Risque objetLocal = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.Risque>(objet);
-            objetLocal.Action = objet.Action;
-            return objetLocal;
+            WebServices100.Model.DataContract.Risque risque = Omu.ValueInjecter.Mapper.Map<WebServices100.Model.DataContract.Risque>(objet);
+            risque.Action = objet.Action;
+            return risque;
         }
 
 
@@ -94,9 +94,9 @@ namespace WebServices100.Core.Mappers
         {
             if (objet == null) return null;
             // Action is copied by hand in this direction too, so a round trip keeps it.
-            Veldevo.SageFramework.DataModel.Risque objetLocal = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.Risque>(objet);
-            objetLocal.Action = objet.Action;
-            return objetLocal;
+            Veldevo.SageFramework.DataModel.Risque risque = Omu.ValueInjecter.Mapper.Map<Veldevo.SageFramework.DataModel.Risque>(objet);
+            risque.Action = objet.Action;
+            return risque;
         }
 
     }

@@ -337,17 +337,17 @@ namespace WebServices100.Core.Mappers
         /// </summary>
         public IList<WD.ReglementTiers> Map(IList<PROC.ReglementTiers> listConditionReglement)
         {
-            IList<WD.ReglementTiers> listTemp = new List<WD.ReglementTiers>();
+            IList<WD.ReglementTiers> data = new List<WD.ReglementTiers>();
             if (listConditionReglement != null)
-                foreach (PROC.ReglementTiers Obj in listConditionReglement)
+                foreach (PROC.ReglementTiers conditionReglement in listConditionReglement)
                 {
-                    WD.ReglementTiers Rty = Map(Obj);
+                    WD.ReglementTiers reglementTiers = Map(conditionReglement);
 
-                if (Rty != null)
-                    listTemp.Add(Rty);
+                if (reglementTiers != null)
+                    data.Add(reglementTiers);
                 }
 
-            return listTemp;
+            return data;
         }
 
         /// <summary>
@@ -355,19 +355,19 @@ namespace WebServices100.Core.Mappers
         /// </summary>
         private WD.ReglementTiers Map(PROC.ReglementTiers objet)
         {
-            WD.ReglementTiers RTier = null;
+            WD.ReglementTiers reglementTiers = null;
             
             if (objet != null)
             {
-                RTier = Mapper.Map<WD.ReglementTiers>(objet);
+                reglementTiers = Mapper.Map<WD.ReglementTiers>(objet);
 
                 // These two fields are set again after the generic copy, overriding whatever it
                 // put there.
-                RTier.TypeConditionReglement = objet.TypeConditionReglement;
-                RTier.TypeRepartition = objet.TypeRepartition;
+                reglementTiers.TypeConditionReglement = objet.TypeConditionReglement;
+                reglementTiers.TypeRepartition = objet.TypeRepartition;
             }
 
-            return RTier;
+            return reglementTiers;
         }
     }
 
@@ -392,9 +392,9 @@ namespace WebServices100.Core.Mappers
 
         protected void Inject(T source, U target)
         {
-            foreach (var _sp in typeof(T).GetProperties(Flags))
+            foreach (var sourceProperty in typeof(T).GetProperties(Flags))
             {
-                DefineValue(_sp, source, target);
+                DefineValue(sourceProperty, source, target);
             }
         }
 
@@ -404,10 +404,10 @@ namespace WebServices100.Core.Mappers
             {
                 return;
             }
-            var targetProperty = sp.GetGetMethod(true);
+            var getMethod = sp.GetGetMethod(true);
             // IsFamilyOrAssembly holds only for protected internal getters; private,
             // protected-only and internal-only getters are skipped.
-            if (targetProperty == null || targetProperty.IsFamilyOrAssembly == false)
+            if (getMethod == null || getMethod.IsFamilyOrAssembly == false)
             {
                 return;
             }
