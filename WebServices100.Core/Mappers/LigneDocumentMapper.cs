@@ -145,7 +145,7 @@ namespace WebServices100.Core.Mappers
             foreach (var ligne in list)
             {
                 if (ligne is Veldevo.SageFramework.DataModel.LigneArticleInsertNomenclature)
-                    lignes.Add(Map((ligne as Veldevo.SageFramework.DataModel.LigneArticleInsertNomenclature)));
+                    lignes.Add(Map(ligne as Veldevo.SageFramework.DataModel.LigneArticleInsertNomenclature));
                 else if (ligne is Veldevo.SageFramework.DataModel.LigneArticle)
                     lignes.Add(Map(ligne as Veldevo.SageFramework.DataModel.LigneArticle));
                 else if (ligne is Veldevo.SageFramework.DataModel.LigneTexte)
@@ -163,7 +163,7 @@ namespace WebServices100.Core.Mappers
         public WebServices100.Model.DataContract.LigneDocument Map(Veldevo.SageFramework.DataModel.LigneDocument objet)
         {
             if (objet is Veldevo.SageFramework.DataModel.LigneArticleInsertNomenclature)
-                return Map((objet as Veldevo.SageFramework.DataModel.LigneArticleInsertNomenclature));
+                return Map(objet as Veldevo.SageFramework.DataModel.LigneArticleInsertNomenclature);
             if (objet is Veldevo.SageFramework.DataModel.LigneArticle)
                 return Map(objet as Veldevo.SageFramework.DataModel.LigneArticle);
             else if (objet is Veldevo.SageFramework.DataModel.LigneTexte)
