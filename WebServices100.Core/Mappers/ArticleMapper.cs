@@ -2,6 +2,7 @@ using Omu.ValueInjecter;
 using Veldevo.SageFramework.Common;
 using Veldevo.SageFramework.DataModel;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace WebServices100.Core.Mappers
 {
@@ -325,7 +326,7 @@ namespace WebServices100.Core.Mappers
             // end.
             if (objet.SousCatalogues != null)
             {
-                System.Linq.Enumerable.ToList(objet.SousCatalogues).ForEach(delegate (Catalogue o)
+                objet.SousCatalogues.ToList().ForEach(delegate (Catalogue o)
                 {
                     // This assumes the automatic copy has left SousCatalogues as a non-null
                     // collection on the result; if it is null, Add throws.
