@@ -1447,8 +1447,7 @@ namespace WebServices100.Core
                 // one entry per input in input order, including duplicates.
                 foreach (var tmpremiseFamilleClientUpdate in tmpremiseFamilleClientList)
                 {
-                    var temp = TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClientUpdate.CodeFamille, tmpremiseFamilleClientUpdate.NumeroTiers));
-                    result.Add(temp);
+                    result.Add(TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClientUpdate.CodeFamille, tmpremiseFamilleClientUpdate.NumeroTiers)));
                 }
                 return result;
             }
@@ -1520,8 +1519,7 @@ namespace WebServices100.Core
                 // and n reads.
                 foreach (var tmpremiseFamilleClient in tmpremiseFamilleClientList)
                 {
-                    var temp = TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClient.CodeFamille, tmpremiseFamilleClient.NumeroTiers));
-                    result.Add(temp);
+                    result.Add(TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClient.CodeFamille, tmpremiseFamilleClient.NumeroTiers)));
                 }
                 return result;
             }
