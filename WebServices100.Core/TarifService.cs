@@ -314,13 +314,13 @@ namespace WebServices100.Core
                 // The category arrives as text from callers that cannot send a short.
                 // short.TryParse accepts -32768 to 32767, so "3" becomes 3, while "40000", "" or
                 // "abc" raise an invalid-argument fault naming "cattarif".
-                short tmpcattarif;
-                if (!short.TryParse(cattarif, out tmpcattarif))
+                short cattarifOut;
+                if (!short.TryParse(cattarif, out cattarifOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string> { "cattarif" });
 
                 // The delegate has its own try/catch, so an error raised inside it is passed
                 // through ThrowFaultException there and again here.
-                return GetTarifArticle(article, tmpcattarif);
+                return GetTarifArticle(article, cattarifOut);
             }
             catch (System.Exception ex)
             {
@@ -381,11 +381,11 @@ namespace WebServices100.Core
 
                 // Only the category is parsed. The range labels stay as text and go straight to
                 // the typed overload.
-                short tmpidCategorieTarifaire;
-                if (!short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire))
+                short idCategorieTarifaireOut;
+                if (!short.TryParse(idCategorieTarifaire, out idCategorieTarifaireOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string> { "idCategorieTarifaire" });
 
-                return GetTarifArticleGammeIntitule(refArticle, tmpidCategorieTarifaire, intituleGamme1, intituleGamme2);
+                return GetTarifArticleGammeIntitule(refArticle, idCategorieTarifaireOut, intituleGamme1, intituleGamme2);
             }
             catch (System.Exception ex)
             {
@@ -446,22 +446,22 @@ namespace WebServices100.Core
 
                 // These are initialised to 0 for readability only, because TryParse always assigns
                 // its out argument, including 0 when parsing fails.
-                short tmpidCategorieTarifaire = 0;
-                int tmpidGamme1 = 0, tmpidGamme2 = 0;
+                short idCategorieTarifaireOut = 0;
+                int idGamme1Out = 0, idGamme2Out = 0;
 
                 // The || operator stops at the first failure, so a bad category skips the range
                 // parses. The fault always lists all three names whatever part failed. The second
                 // range defaults to "0" when the caller omits it.
-                if (!short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                   !int.TryParse(idGamme1, out tmpidGamme1) ||
-                   !int.TryParse(idGamme2, out tmpidGamme2))
+                if (!short.TryParse(idCategorieTarifaire, out idCategorieTarifaireOut) ||
+                   !int.TryParse(idGamme1, out idGamme1Out) ||
+                   !int.TryParse(idGamme2, out idGamme2Out))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idCategorieTarifaire", "gamme1", "gamme2" });
 
                 // The names in the fault list ("gamme1", "gamme2") differ from this method's
                 // parameter names (idGamme1, idGamme2). Callers matching on fault text see the
                 // former.
-                return GetTarifArticleGamme(refArticle, tmpidCategorieTarifaire, tmpidGamme1, tmpidGamme2);
+                return GetTarifArticleGamme(refArticle, idCategorieTarifaireOut, idGamme1Out, idGamme2Out);
             }
             catch (System.Exception ex)
             {
@@ -613,12 +613,12 @@ namespace WebServices100.Core
 
                 // Only the first range comes as text. The second is already an int, so it is not
                 // parsed.
-                int tmpidGamme1;
+                int idGamme1Out;
 
-                if (!int.TryParse(idGamme1, out tmpidGamme1))
+                if (!int.TryParse(idGamme1, out idGamme1Out))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string> { "idGamme1" });
 
-                return GetTarifClientGamme(refArticle, numeroTiers, tmpidGamme1, idGamme2);
+                return GetTarifClientGamme(refArticle, numeroTiers, idGamme1Out, idGamme2);
             }
             catch (System.Exception ex)
             {
@@ -675,19 +675,19 @@ namespace WebServices100.Core
             try
             {
 
-                int tmpidGamme1 = 0, tmpidGamme2 = 0;
+                int idGamme1Out = 0, idGamme2Out = 0;
 
 
                 // Both ranges default to "0", which parses to 0. An explicit "" fails to parse and
                 // is rejected, whereas omitting the argument is accepted.
-                if (!int.TryParse(idGamme1, out tmpidGamme1) ||
-                    !int.TryParse(idGamme2, out tmpidGamme2))
+                if (!int.TryParse(idGamme1, out idGamme1Out) ||
+                    !int.TryParse(idGamme2, out idGamme2Out))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2" });
 
                 // The supplier goes first in the delegate, which again reverses this method's
                 // parameter order.
-                return GetTarifFournisseur(numeroFournisseur, refArticle, tmpidGamme1, tmpidGamme2);
+                return GetTarifFournisseur(numeroFournisseur, refArticle, idGamme1Out, idGamme2Out);
             }
             catch (System.Exception ex)
             {
@@ -962,11 +962,11 @@ namespace WebServices100.Core
 
                 // The quantity takes a comma or a point as its decimal separator, whatever the
                 // server's culture: "1,5" and "1.5" both give one and a half.
-                int tmpidGamme1 = 0, tmpidGamme2 = 0;
-                decimal tmpquantite = 0;
-                if (!int.TryParse(idGamme1, out tmpidGamme1) ||
-                    !int.TryParse(idGamme2, out tmpidGamme2) ||
-                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
+                int idGamme1Out = 0, idGamme2Out = 0;
+                decimal quantiteOut = 0;
+                if (!int.TryParse(idGamme1, out idGamme1Out) ||
+                    !int.TryParse(idGamme2, out idGamme2Out) ||
+                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out quantiteOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "quantite" });
 
@@ -976,8 +976,8 @@ namespace WebServices100.Core
                 return
                     TarifMapper.Instance.Map(
                         sageManager.Gecomaes.TarifManager.GetTarifRemiseSurQuantite(numeroTiers, refArticle,
-                            tmpquantite, tmpidGamme1,
-                            tmpidGamme2));
+                            quantiteOut, idGamme1Out,
+                            idGamme2Out));
             }
             catch (System.Exception ex)
             {
@@ -1005,11 +1005,11 @@ namespace WebServices100.Core
             {
 
                 // The amount is read as the quantity above.
-                int tmpidGamme1 = 0, tmpidGamme2 = 0;
-                decimal tmpmontant = 0;
-                if (!int.TryParse(idGamme1, out tmpidGamme1) ||
-                    !int.TryParse(idGamme2, out tmpidGamme2) ||
-                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
+                int idGamme1Out = 0, idGamme2Out = 0;
+                decimal montantOut = 0;
+                if (!int.TryParse(idGamme1, out idGamme1Out) ||
+                    !int.TryParse(idGamme2, out idGamme2Out) ||
+                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out montantOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "montant" });
 
@@ -1018,8 +1018,8 @@ namespace WebServices100.Core
                 return
                     TarifMapper.Instance.Map(
                         sageManager.Gecomaes.TarifManager.GetTarifRemiseSurMontant(numeroTiers, refArticle,
-                            tmpmontant, tmpidGamme1,
-                            tmpidGamme2));
+                            montantOut, idGamme1Out,
+                            idGamme2Out));
             }
             catch (System.Exception ex)
             {
@@ -1046,23 +1046,23 @@ namespace WebServices100.Core
             try
             {
 
-                int tmpidGamme1 = 0, tmpidGamme2 = 0;
-                short tmpidCategorieTarifaire = 0;
-                decimal tmpquantite = 0;
+                int idGamme1Out = 0, idGamme2Out = 0;
+                short idCategorieTarifaireOut = 0;
+                decimal quantiteOut = 0;
                 // The category is parsed as a short, so a value above 32767 fails here and is
                 // reported together with the other three names.
-                if (!int.TryParse(idGamme1, out tmpidGamme1) ||
-                    !int.TryParse(idGamme2, out tmpidGamme2) ||
-                    !short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
+                if (!int.TryParse(idGamme1, out idGamme1Out) ||
+                    !int.TryParse(idGamme2, out idGamme2Out) ||
+                    !short.TryParse(idCategorieTarifaire, out idCategorieTarifaireOut) ||
+                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out quantiteOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "idCategorieTarifaire", "quantite" });
 
                 var sageManager = ManagerHelper.Instance.SageManager;
                 return
                     TarifMapper.Instance.Map(
-                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurQuantite(tmpidCategorieTarifaire, refArticle,
-                            tmpquantite, tmpidGamme1, tmpidGamme2));
+                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurQuantite(idCategorieTarifaireOut, refArticle,
+                            quantiteOut, idGamme1Out, idGamme2Out));
             }
             catch (System.Exception ex)
             {
@@ -1089,22 +1089,22 @@ namespace WebServices100.Core
             try
             {
 
-                int tmpidGamme1 = 0, tmpidGamme2 = 0;
-                short tmpidCategorieTarifaire = 0;
-                decimal tmpmontant = 0;
+                int idGamme1Out = 0, idGamme2Out = 0;
+                short idCategorieTarifaireOut = 0;
+                decimal montantOut = 0;
 
-                if (!int.TryParse(idGamme1, out tmpidGamme1) ||
-                    !int.TryParse(idGamme2, out tmpidGamme2) ||
-                    !short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
+                if (!int.TryParse(idGamme1, out idGamme1Out) ||
+                    !int.TryParse(idGamme2, out idGamme2Out) ||
+                    !short.TryParse(idCategorieTarifaire, out idCategorieTarifaireOut) ||
+                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out montantOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idGamme1", "idGamme2", "idCategorieTarifaire", "montant" });
 
                 var sageManager = ManagerHelper.Instance.SageManager;
                 return
                     TarifMapper.Instance.Map(
-                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurMontant(tmpidCategorieTarifaire, refArticle,
-                            tmpmontant, tmpidGamme1, tmpidGamme2));
+                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurMontant(idCategorieTarifaireOut, refArticle,
+                            montantOut, idGamme1Out, idGamme2Out));
             }
             catch (System.Exception ex)
             {
@@ -1133,8 +1133,8 @@ namespace WebServices100.Core
 
                 // The range labels are not parsed, so only the quantity can make this call fail on
                 // parsing.
-                decimal tmpquantite;
-                if (!decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
+                decimal quantiteOut;
+                if (!decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out quantiteOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "quantite" });
 
@@ -1142,7 +1142,7 @@ namespace WebServices100.Core
                 return
                     TarifMapper.Instance.Map(
                         sageManager.Gecomaes.TarifManager.GetTarifRemiseSurQuantite(numeroTiers, refArticle,
-                            tmpquantite, intituleGamme1,
+                            quantiteOut, intituleGamme1,
                             intituleGamme2));
             }
             catch (System.Exception ex)
@@ -1170,8 +1170,8 @@ namespace WebServices100.Core
             try
             {
 
-                decimal tmpmontant;
-                if (!decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
+                decimal montantOut;
+                if (!decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out montantOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "montant" });
 
@@ -1179,7 +1179,7 @@ namespace WebServices100.Core
                 return
                     TarifMapper.Instance.Map(
                         sageManager.Gecomaes.TarifManager.GetTarifRemiseSurMontant(numeroTiers, refArticle,
-                            tmpmontant, intituleGamme1, intituleGamme2));
+                            montantOut, intituleGamme1, intituleGamme2));
             }
             catch (System.Exception ex)
             {
@@ -1206,20 +1206,20 @@ namespace WebServices100.Core
             try
             {
 
-                short tmpidCategorieTarifaire = 0;
-                decimal tmpquantite = 0;
+                short idCategorieTarifaireOut = 0;
+                decimal quantiteOut = 0;
                 // The category is parsed before the quantity, and the check stops at the first
                 // failure. Both names are still reported.
-                if (!short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpquantite))
+                if (!short.TryParse(idCategorieTarifaire, out idCategorieTarifaireOut) ||
+                    !decimal.TryParse(quantite?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out quantiteOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idCategorieTarifaire", "quantite" });
 
                 var sageManager = ManagerHelper.Instance.SageManager;
                 return
                     TarifMapper.Instance.Map(
-                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurQuantite(tmpidCategorieTarifaire, refArticle,
-                            tmpquantite, intituleGamme1, intituleGamme2));
+                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurQuantite(idCategorieTarifaireOut, refArticle,
+                            quantiteOut, intituleGamme1, intituleGamme2));
             }
             catch (System.Exception ex)
             {
@@ -1246,19 +1246,19 @@ namespace WebServices100.Core
             try
             {
 
-                short tmpidCategorieTarifaire = 0;
-                decimal tmpmontant = 0;
+                short idCategorieTarifaireOut = 0;
+                decimal montantOut = 0;
 
-                if (!short.TryParse(idCategorieTarifaire, out tmpidCategorieTarifaire) ||
-                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out tmpmontant))
+                if (!short.TryParse(idCategorieTarifaire, out idCategorieTarifaireOut) ||
+                    !decimal.TryParse(montant?.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out montantOut))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>
                     { "idCategorieTarifaire", "montant" });
 
                 var sageManager = ManagerHelper.Instance.SageManager;
                 return
                     TarifMapper.Instance.Map(
-                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurMontant(tmpidCategorieTarifaire, refArticle,
-                            tmpmontant, intituleGamme1, intituleGamme2));
+                        sageManager.Gecomaes.TarifManager.GetTarifRemiseSurMontant(idCategorieTarifaireOut, refArticle,
+                            montantOut, intituleGamme1, intituleGamme2));
             }
             catch (System.Exception ex)
             {
