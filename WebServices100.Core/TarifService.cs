@@ -1405,13 +1405,13 @@ namespace WebServices100.Core
                 var sageManager = ManagerHelper.Instance.SageManager;
                 // The contract object is mapped once, and that mapped object is both written and
                 // used as the key for reading it back.
-                var tmpremiseFamilleClientUpdate = TarifMapper.Instance.Map(remiseFamilleClient);
-                sageManager.Gecomaes.TarifManager.UpdateRemiseFamilleClient(tmpremiseFamilleClientUpdate);
+                var mappedRemiseFamilleClient = TarifMapper.Instance.Map(remiseFamilleClient);
+                sageManager.Gecomaes.TarifManager.UpdateRemiseFamilleClient(mappedRemiseFamilleClient);
 
                 // The record is read back after the update so the caller gets the stored values.
                 // The family code comes from the mapped object, but the tiers comes from the input
                 // contract.
-                return TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClientUpdate.CodeFamille, remiseFamilleClient.NumeroTiers));
+                return TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(mappedRemiseFamilleClient.CodeFamille, remiseFamilleClient.NumeroTiers));
             }
             catch (System.Exception ex)
             {
@@ -1438,16 +1438,16 @@ namespace WebServices100.Core
                 var sageManager = ManagerHelper.Instance.SageManager;
                 // The whole list is mapped and sent to the manager in one call. An empty list
                 // still goes through, and the result is then an empty list.
-                var tmpremiseFamilleClientList = TarifMapper.Instance.Map(remiseFamilleClientList);
-                sageManager.Gecomaes.TarifManager.UpdateRemiseFamilleClient(tmpremiseFamilleClientList);
+                var mappedRemiseFamilleClientList = TarifMapper.Instance.Map(remiseFamilleClientList);
+                sageManager.Gecomaes.TarifManager.UpdateRemiseFamilleClient(mappedRemiseFamilleClientList);
 
                 var result = new List<RemiseFamilleClient>();
 
                 // After the batch call, each item is read back one at a time, so the result has
                 // one entry per input in input order, including duplicates.
-                foreach (var tmpremiseFamilleClientUpdate in tmpremiseFamilleClientList)
+                foreach (var mappedRemiseFamilleClient in mappedRemiseFamilleClientList)
                 {
-                    result.Add(TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClientUpdate.CodeFamille, tmpremiseFamilleClientUpdate.NumeroTiers)));
+                    result.Add(TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(mappedRemiseFamilleClient.CodeFamille, mappedRemiseFamilleClient.NumeroTiers)));
                 }
                 return result;
             }
@@ -1479,11 +1479,11 @@ namespace WebServices100.Core
                 }
 
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var tmpremiseFamilleClient = TarifMapper.Instance.Map(remiseFamilleClient);
+                var mappedRemiseFamilleClient = TarifMapper.Instance.Map(remiseFamilleClient);
                 // The record is read back by family code and tiers after the insert so that values
                 // set during storage reach the caller.
-                sageManager.Gecomaes.TarifManager.InsertRemiseFamilleClient(tmpremiseFamilleClient, guidCreateur);
-                return TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClient.CodeFamille, remiseFamilleClient.NumeroTiers));
+                sageManager.Gecomaes.TarifManager.InsertRemiseFamilleClient(mappedRemiseFamilleClient, guidCreateur);
+                return TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(mappedRemiseFamilleClient.CodeFamille, remiseFamilleClient.NumeroTiers));
             }
             catch (System.Exception ex)
             {
@@ -1509,17 +1509,17 @@ namespace WebServices100.Core
                 }
 
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var tmpremiseFamilleClientList = TarifMapper.Instance.Map(remiseFamilleClientList);
+                var mappedRemiseFamilleClientList = TarifMapper.Instance.Map(remiseFamilleClientList);
                 // The creator guid applies to every item in the batch.
-                sageManager.Gecomaes.TarifManager.InsertRemiseFamilleClient(tmpremiseFamilleClientList, guidCreateur);
+                sageManager.Gecomaes.TarifManager.InsertRemiseFamilleClient(mappedRemiseFamilleClientList, guidCreateur);
 
                 var result = new List<RemiseFamilleClient>();
 
                 // There is one read per inserted item, so a list of n items costs one write call
                 // and n reads.
-                foreach (var tmpremiseFamilleClient in tmpremiseFamilleClientList)
+                foreach (var mappedRemiseFamilleClient in mappedRemiseFamilleClientList)
                 {
-                    result.Add(TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(tmpremiseFamilleClient.CodeFamille, tmpremiseFamilleClient.NumeroTiers)));
+                    result.Add(TarifMapper.Instance.Map(sageManager.Gecomaes.TarifManager.GetRemiseFamilleClient(mappedRemiseFamilleClient.CodeFamille, mappedRemiseFamilleClient.NumeroTiers)));
                 }
                 return result;
             }
