@@ -681,7 +681,7 @@ namespace WebServices100.Core
             {
                 // An empty list passes this check. In that case nothing is reloaded and an empty
                 // list is returned.
-                if ((ligneList == null))
+                if (ligneList == null)
                     ExceptionHelper.Instance.ThrowArgumentException("ligneList");
 
                 var SageManager = ManagerHelper.Instance.SageManager;
@@ -738,7 +738,7 @@ namespace WebServices100.Core
         {
             try
             {
-                if ((idLigneList == null))
+                if (idLigneList == null)
                     ExceptionHelper.Instance.ThrowArgumentException("idLigneList");
 
                 var SageManager = ManagerHelper.Instance.SageManager;
