@@ -411,17 +411,17 @@ namespace WebServices100.Core
                 manager.Maestria.EcritureManager.InsertPieces(listPiece, guidCreateur);
 
                 List<List<Veldevo.SageFramework.DataModel.Ecriture>> res = new List<List<Veldevo.SageFramework.DataModel.Ecriture>>();
-                foreach (var list in listPiece)
+                foreach (var piece in listPiece)
                 {
                     // The reply keeps the same nesting and order as the request: one inner list
                     // per piece, one entry per line.
-                    List<Veldevo.SageFramework.DataModel.Ecriture> lstTmp = new List<Veldevo.SageFramework.DataModel.Ecriture>();
+                    List<Veldevo.SageFramework.DataModel.Ecriture> storedPiece = new List<Veldevo.SageFramework.DataModel.Ecriture>();
                     // The list is added before it is filled; it is the same reference, so the
                     // lines added below still appear in res.
-                    res.Add(lstTmp);
-                    foreach (var piece in list)
+                    res.Add(storedPiece);
+                    foreach (var ecr in piece)
                     {
-                        lstTmp.Add(manager.Maestria.EcritureManager.GetEcriture(piece.Id, true));
+                        storedPiece.Add(manager.Maestria.EcritureManager.GetEcriture(ecr.Id, true));
                     }
                 }
                 return EcritureMapper.Instance.Map(res);

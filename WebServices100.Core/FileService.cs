@@ -119,14 +119,14 @@ namespace WebServices100.Core
                 {
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(id));
                 }
-                var FichLieArticle = ManagerHelper.Instance.SageManager.Gecomaes.FichierLieManager.GetFichierLieArticleById(id);
+                var fichLieArticle = ManagerHelper.Instance.SageManager.Gecomaes.FichierLieManager.GetFichierLieArticleById(id);
                 // A missing row is reported before any path is built, so GetFullPath never
                 // receives a null name.
-                if (FichLieArticle == null) { throw new System.ArgumentException(string.Format("Le fichier ayant pour {0} {1} n'existe pas dans la base de données.", nameof(id), id)); }
+                if (fichLieArticle == null) { throw new System.ArgumentException(string.Format("Le fichier ayant pour {0} {1} n'existe pas dans la base de données.", nameof(id), id)); }
 
-                var codePath = FichLieArticle.NomFichier;
-                var imagePath = FileManager.Instance.GetFullPath(codePath);
-                return FileManager.Instance.DownLoad(imagePath);
+                var codePath = fichLieArticle.NomFichier;
+                var filePath = FileManager.Instance.GetFullPath(codePath);
+                return FileManager.Instance.DownLoad(filePath);
             }
             catch (Exception ex)
             {
@@ -179,17 +179,17 @@ namespace WebServices100.Core
                 {
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(id));
                 }
-                var FichLieDocument = ManagerHelper.Instance.SageManager.Gecomaes.FichierLieManager.GetFichierLieDocumentById(id);
-                if (FichLieDocument == null)
+                var fichLieDocument = ManagerHelper.Instance.SageManager.Gecomaes.FichierLieManager.GetFichierLieDocumentById(id);
+                if (fichLieDocument == null)
                 {
                     // An unknown id is turned into an error here instead of failing later on a
                     // null record.
                     throw new Exception($"Le fichier lié {id} n'existe pas!");
                 }
 
-                var codePath = FichLieDocument.NomFichier;
-                var imagePath = FileManager.Instance.GetFullPath(codePath);
-                return FileManager.Instance.DownLoad(imagePath);
+                var codePath = fichLieDocument.NomFichier;
+                var filePath = FileManager.Instance.GetFullPath(codePath);
+                return FileManager.Instance.DownLoad(filePath);
             }
             catch (Exception ex)
             {

@@ -15,12 +15,12 @@ namespace WebServices100.Core
         public override void WriteJson(JsonWriter writer, object dataRow, JsonSerializer serializer)
         {
             DataRow row = dataRow as DataRow;
-            JsonSerializer serializer2 = new JsonSerializer();
+            JsonSerializer cellSerializer = new JsonSerializer();
             writer.WriteStartObject();
             foreach (DataColumn col in row.Table.Columns)
             {
                 writer.WritePropertyName(col.ColumnName);
-                serializer2.Serialize(writer, row[col]);
+                cellSerializer.Serialize(writer, row[col]);
             }
             writer.WriteEndObject();
         }
@@ -205,8 +205,8 @@ namespace WebServices100.Core
             try
             {
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var tiers = sageManager.CommonManager.TiersManager.GetConditionReglementByNumeroTiers(numeroTiers);
-                return TiersMapper.Instance.Map(tiers);
+                var reglementTiers = sageManager.CommonManager.TiersManager.GetConditionReglementByNumeroTiers(numeroTiers);
+                return TiersMapper.Instance.Map(reglementTiers);
             }
             catch (Exception ex)
             {
