@@ -27,10 +27,8 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresTiers();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
                 // The mapped list is returned as built by the mapper, with no filtering.
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {
@@ -60,9 +58,7 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresCompteGeneral();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {
@@ -90,9 +86,7 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresCompteAnalytique();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {
@@ -120,9 +114,7 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresEcriture();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {
@@ -150,9 +142,7 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresArticle();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {
@@ -180,9 +170,7 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresDocument();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {
@@ -210,9 +198,7 @@ namespace WebServices100.Core
 
                 var infos = sageManager.InfoLibreManager.GetInfosLibresLigneDocument();
 
-                var listInfosLibres = InfoLibreMapper.Instance.Map(infos);
-
-                return listInfosLibres;
+                return InfoLibreMapper.Instance.Map(infos);
             }
             catch (Exception exception)
             {

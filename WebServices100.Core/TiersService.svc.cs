@@ -238,8 +238,7 @@ namespace WebServices100.Core
             try
             {
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var count = sageManager.CommonManager.TiersManager.GetCount(CommonMapper.Instance.Map(criteria));
-                return count;
+                return sageManager.CommonManager.TiersManager.GetCount(CommonMapper.Instance.Map(criteria));
             }
             catch (Exception ex)
             {
@@ -303,8 +302,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (Client)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Client));
-                return result;
+                return (Client)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Client));
             }
             catch (Exception ex)
             {
@@ -319,8 +317,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (Fournisseur)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Fournisseur));
-                return result;
+                return (Fournisseur)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Fournisseur));
             }
             catch (Exception ex)
             {
@@ -335,8 +332,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (Salarie)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Salarie));
-                return result;
+                return (Salarie)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Salarie));
             }
             catch (Exception ex)
             {
@@ -351,8 +347,7 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(ctnum)) ExceptionHelper.Instance.ThrowArgumentException("ctnum");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var result = (AutresTiers)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Autre));
-                return result;
+                return (AutresTiers)TiersMapper.Instance.Map(sageManager.CommonManager.TiersManager.GetTiersByType(ctnum, Veldevo.SageFramework.DataModel.TypeTiers.Autre));
             }
             catch (Exception ex)
             {
