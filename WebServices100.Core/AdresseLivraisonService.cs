@@ -29,7 +29,7 @@ namespace WebServices100.Core
                 // passed on without any check.
                 if (String.IsNullOrWhiteSpace(numeroTiers))
                 {
-                    ExceptionHelper.Instance.ThrowArgumentException("numeroTiers", null, null);
+                    ExceptionHelper.Instance.ThrowArgumentException("numeroTiers");
                 }
                 Veldevo.SageFramework.Common.ISageManager sageManager = ManagerHelper.Instance.SageManager;
 
@@ -105,7 +105,7 @@ namespace WebServices100.Core
             {
                 if (String.IsNullOrWhiteSpace(numeroTiers))
                 {
-                    ExceptionHelper.Instance.ThrowArgumentException("numeroTiers", null, null);
+                    ExceptionHelper.Instance.ThrowArgumentException("numeroTiers");
                 }
                 Veldevo.SageFramework.Common.ISageManager sageManager = ManagerHelper.Instance.SageManager;
 
@@ -158,7 +158,7 @@ namespace WebServices100.Core
             {
                 if (adresse == null)
                 {
-                    ExceptionHelper.Instance.ThrowArgumentException(nameof(adresse), null, null);
+                    ExceptionHelper.Instance.ThrowArgumentException(nameof(adresse));
                 }
                 Veldevo.SageFramework.Common.ISageManager sageManager = ManagerHelper.Instance.SageManager;
 
@@ -186,7 +186,7 @@ namespace WebServices100.Core
             {
                 if (adresse == null)
                 {
-                    ExceptionHelper.Instance.ThrowArgumentException(nameof(adresse), null, null);
+                    ExceptionHelper.Instance.ThrowArgumentException(nameof(adresse));
                 }
 
                 Veldevo.SageFramework.Common.ISageManager sageManager = ManagerHelper.Instance.SageManager;
@@ -219,7 +219,7 @@ namespace WebServices100.Core
                 // manager.
                 if (String.IsNullOrWhiteSpace(numeroTiers))
                 {
-                    ExceptionHelper.Instance.ThrowArgumentException("numeroTiers", null, null);
+                    ExceptionHelper.Instance.ThrowArgumentException("numeroTiers");
                 }
                 ManagerHelper.Instance.SageManager.Gecomaes.AdresseLivraisonManager.Delete(numeroTiers, idAdresse);
 
@@ -256,7 +256,7 @@ namespace WebServices100.Core
                 // passed on as it is.
                 if(String.IsNullOrWhiteSpace(numeroTiers))
                 {
-                    ExceptionHelper.Instance.ThrowArgumentException(nameof(numeroTiers), null, null);
+                    ExceptionHelper.Instance.ThrowArgumentException(nameof(numeroTiers));
                 }
                 Veldevo.SageFramework.Common.ISageManager sageManager = ManagerHelper.Instance.SageManager;
 
