@@ -44,11 +44,11 @@ namespace WebServices100.Core
         {
             try
             {
-                int tmpId;
-                if (!int.TryParse(id, out tmpId))
+                int idContact;
+                if (!int.TryParse(id, out idContact))
                     ExceptionHelper.Instance.ThrowArgumentException(nameof(id));
 
-                return GetContactTiers(numclient, tmpId);
+                return GetContactTiers(numclient, idContact);
             }
             catch (Exception exception)
             {

@@ -46,8 +46,8 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(name)) ExceptionHelper.Instance.ThrowArgumentException("name");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var modelereglement = sageManager.CommonManager.ModeleReglementManager.GetByName(name);
-                return ModeleReglementMapper.Instance.Map(modelereglement);
+                var modeleReglement = sageManager.CommonManager.ModeleReglementManager.GetByName(name);
+                return ModeleReglementMapper.Instance.Map(modeleReglement);
             }
             catch (Exception ex)
             {
@@ -66,8 +66,8 @@ namespace WebServices100.Core
             try
             {
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var modelereglement = sageManager.CommonManager.ModeleReglementManager.GetList().ToList();
-                return ModeleReglementMapper.Instance.Map(modelereglement);
+                var modelesReglement = sageManager.CommonManager.ModeleReglementManager.GetList().ToList();
+                return ModeleReglementMapper.Instance.Map(modelesReglement);
             }
             catch (Exception ex)
             {

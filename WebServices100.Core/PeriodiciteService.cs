@@ -46,13 +46,13 @@ namespace WebServices100.Core
         {
             try
             {
-                short tmpIndice;
+                short parsedIndice;
                 // Text that is not a number, or lies outside -32768..32767, is refused here; a
                 // parsed value below 1 is refused by GetByIndice.
-                if (!short.TryParse(indice, out tmpIndice))
+                if (!short.TryParse(indice, out parsedIndice))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { nameof(indice) });
 
-                return GetByIndice(tmpIndice);
+                return GetByIndice(parsedIndice);
             }
             catch (Exception exception)
             {

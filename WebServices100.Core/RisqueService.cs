@@ -42,12 +42,12 @@ namespace WebServices100.Core
         {
             try
             {
-                short tmpIndice;
-                if (!short.TryParse(indice, out tmpIndice))
+                short parsedIndice;
+                if (!short.TryParse(indice, out parsedIndice))
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { nameof(indice) });
 
                 // The parsed value still goes through the range check in GetByIndice.
-                return GetByIndice(tmpIndice);
+                return GetByIndice(parsedIndice);
             }
             catch (Exception exception)
             {

@@ -69,17 +69,17 @@ namespace WebServices100.Core
         {
             try
             {
-                int idtax = 0;
+                int idTaxe = 0;
                 // Null, non-numeric or out-of-range text fails here, for example "abc" or
                 // "99999999999". Surrounding spaces are accepted, so " 12 " gives 12.
-                if (!int.TryParse(id, out idtax))
+                if (!int.TryParse(id, out idTaxe))
                 {
                     ExceptionHelper.Instance.ThrowInvalidArgumentException(new List<string>() { "id" });
                 }
 
                 // GetById has its own catch, so a failure there passes through ThrowFaultException
                 // twice, once in each method.
-                return this.GetById(idtax);
+                return this.GetById(idTaxe);
             }
             catch (Exception ex)
             {

@@ -15,8 +15,8 @@ namespace WebServices100.Core
             try
             {
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var serviceContact = sageManager.CommonManager.TypeContactManager.GetByIndice(indice);
-                return ContactTiersMapper.Instance.Map(serviceContact);
+                var typeContact = sageManager.CommonManager.TypeContactManager.GetByIndice(indice);
+                return ContactTiersMapper.Instance.Map(typeContact);
             }
             catch (Exception ex)
             {
@@ -46,8 +46,8 @@ namespace WebServices100.Core
             {
                 if (string.IsNullOrWhiteSpace(name)) ExceptionHelper.Instance.ThrowArgumentException("name");
                 var sageManager = ManagerHelper.Instance.SageManager;
-                var serviceContact = sageManager.CommonManager.TypeContactManager.GetByName(name);
-                return ContactTiersMapper.Instance.Map(serviceContact);
+                var typeContact = sageManager.CommonManager.TypeContactManager.GetByName(name);
+                return ContactTiersMapper.Instance.Map(typeContact);
             }
             catch (Exception ex)
             {
