@@ -28,9 +28,7 @@ namespace WebServices100.Core
 
                 // The check is a connection attempt: a null user means false, and any other result
                 // means true; an error in the attempt becomes a fault, not false.
-                var result = ManagerHelper.Instance.SageManager.UserManager.ConnectUser(typeApplicationSage, user, password) == null ? false : true;
-
-                return result;
+                return ManagerHelper.Instance.SageManager.UserManager.ConnectUser(typeApplicationSage, user, password) == null ? false : true;
             }
             catch (Exception exception)
             {
