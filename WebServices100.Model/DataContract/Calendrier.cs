@@ -31,13 +31,6 @@ namespace WebServices100.Model.DataContract
 
         private JoursCochable joursLivraisonField;
 
-        /// <summary>
-        /// Listeners belong to this instance only and are never carried through serialization. A
-        /// deserialized copy starts with no subscribers.
-        /// </summary>
-        [System.NonSerialized()]
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEventHandler;
-
         public Calendrier()
         {
         }
@@ -184,45 +177,17 @@ namespace WebServices100.Model.DataContract
         }
 
         /// <summary>
-        /// Subscribing and unsubscribing run without a lock. Each pass builds a new delegate list
-        /// from a snapshot. CompareExchange installs it only if no other thread replaced the list
-        /// in the meantime; otherwise the loop retries with the fresh value.
+        /// Listeners belong to this instance only and are never carried through serialization. A
+        /// deserialized copy starts with no subscribers.
         /// </summary>
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
-                do
-                {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(propertyChangedEventHandler2, value);
-                    // CompareExchange returns the value it found. If that differs from the
-                    // snapshot, another thread won the race and the combine must be redone.
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEventHandler, value2, propertyChangedEventHandler2);
-                } while ((object)propertyChangedEventHandler != (object)propertyChangedEventHandler2);
-            }
-            remove
-            {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
-                do
-                {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    // Removing a handler that was never added leaves the list unchanged. When the
-                    // last handler is removed, the list becomes null.
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEventHandler, value2, propertyChangedEventHandler2);
-                } while ((object)propertyChangedEventHandler != (object)propertyChangedEventHandler2);
-            }
-        }
+        [field: System.NonSerialized()]
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
         {
             // The handler is read once into a local. A concurrent unsubscribe that empties the
             // list after the null check cannot cause a null call.
-            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEventHandler;
+            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
             if ((handler != null))
             {
                 handler(this, eventArgs);

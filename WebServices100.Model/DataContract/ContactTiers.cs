@@ -49,13 +49,6 @@ namespace WebServices100.Model.DataContract
 
         private int cbMarqField;
 
-        /// <summary>
-        /// Subscribers are never serialized. A deserialized contact raises events only to handlers
-        /// attached after it arrives.
-        /// </summary>
-        [System.NonSerialized()]
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEventHandler;
-
         public ContactTiers()
         {
         }
@@ -350,42 +343,17 @@ namespace WebServices100.Model.DataContract
             }
         }
         /// <summary>
-        /// The lock-free add and remove loops retry until no other thread has changed the handler
-        /// list between the read and the swap. Concurrent subscriptions are therefore never lost.
+        /// Subscribers are never serialized. A deserialized contact raises events only to handlers
+        /// attached after it arrives.
         /// </summary>
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
-                do
-                {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(propertyChangedEventHandler2, value);
-                    // A mismatch between the returned and the expected delegate means another
-                    // thread swapped the list first. The loop then recombines from the newer list.
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEventHandler, value2, propertyChangedEventHandler2);
-                } while ((object)propertyChangedEventHandler != (object)propertyChangedEventHandler2);
-            }
-            remove
-            {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
-                do
-                {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEventHandler, value2, propertyChangedEventHandler2);
-                } while ((object)propertyChangedEventHandler != (object)propertyChangedEventHandler2);
-            }
-        }
+        [field: System.NonSerialized()]
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
         {
             // The handler is copied to a local before the null test. An unsubscribe on another
             // thread cannot then make the call hit null.
-            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEventHandler;
+            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
             if ((handler != null))
             {
                 handler(this, eventArgs);

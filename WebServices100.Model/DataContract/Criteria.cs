@@ -12,46 +12,15 @@ namespace WebServices100.Model.DataContract
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(CriteriaComparison))]
     public abstract class Criteria : object, System.ComponentModel.INotifyPropertyChanged
     {
-        /// <summary>
-        /// Handlers stay local to the instance and are dropped on serialization.
-        /// </summary>
-        [System.NonSerialized()]
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEventHandler;
-
         public Criteria()
         {
         }
 
         /// <summary>
-        /// Lock-free subscription shared by all criteria nodes. Each attempt swaps in a new
-        /// combined delegate only if the list is unchanged since it was read, and retries
-        /// otherwise.
+        /// Handlers stay local to the instance and are dropped on serialization.
         /// </summary>
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
-                do
-                {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEventHandler, value2, propertyChangedEventHandler2);
-                } while ((object)propertyChangedEventHandler != (object)propertyChangedEventHandler2);
-            }
-            remove
-            {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler = this.PropertyChangedEventHandler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedEventHandler2;
-                do
-                {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEventHandler, value2, propertyChangedEventHandler2);
-                } while ((object)propertyChangedEventHandler != (object)propertyChangedEventHandler2);
-            }
-        }
+        [field: System.NonSerialized()]
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// Subclasses call this from their setters. The handler is read once so that a concurrent
@@ -59,7 +28,7 @@ namespace WebServices100.Model.DataContract
         /// </summary>
         protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
         {
-            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedEventHandler;
+            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
             if ((handler != null))
             {
                 handler(this, eventArgs);
