@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using System.Threading;
 
     /// <summary>
     /// Data contract sent to the service to look up an article's unit price for one document line.
@@ -13,13 +12,6 @@ namespace WebServices100.Model.DataContract
     [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
     public class PrixUnitaireLigneArticleParams : INotifyPropertyChanged
     {
-        /// <summary>
-        /// The handler list is marked non-serialized so that subscribers are never written out with
-        /// the data or expected back when it is read in.
-        /// </summary>
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
-
         private string _referenceArticle;
 
         private string _intituleConditionnement;
@@ -272,39 +264,11 @@ namespace WebServices100.Model.DataContract
         }
 
         /// <summary>
-        /// Subscription goes through a compare-and-swap loop instead of a lock. Each pass builds a
-        /// new combined delegate from the snapshot it read and stores it only if no other thread
-        /// has replaced the field in the meantime. Otherwise it retries with the newer list, so
-        /// concurrent subscribers are never lost.
+        /// The handler list is marked non-serialized so that subscribers are never written out with
+        /// the data or expected back when it is read in.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-
-            remove
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    // Removing a handler that is not subscribed leaves the list unchanged, and the
-                    // swap still succeeds.
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// The field is copied to a local first, so a handler removed on another thread between the
@@ -312,7 +276,7 @@ namespace WebServices100.Model.DataContract
         /// </summary>
         protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
         {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            PropertyChangedEventHandler propertyChanged = PropertyChanged;
             propertyChanged?.Invoke( this, eventArgs );
         }
     }

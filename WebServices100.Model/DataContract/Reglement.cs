@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using System.Threading;
 
     /// <summary>
     /// Payment record exchanged with the service. Its members are serialized in the order set by
@@ -12,13 +11,6 @@ namespace WebServices100.Model.DataContract
     [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
     public class Reglement : INotifyPropertyChanged
     {
-        /// <summary>
-        /// Excluded from serialization so that event subscribers never travel with the payment
-        /// data.
-        /// </summary>
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
-
         private int _id;
 
         private TypeDocument _typeDocument;
@@ -380,36 +372,11 @@ namespace WebServices100.Model.DataContract
         }
 
         /// <summary>
-        /// Lock-free subscription. The loop repeats until the swap installs a delegate built from
-        /// the list that was current at the moment of the swap, so a racing add or remove is never
-        /// overwritten.
+        /// Excluded from serialization so that event subscribers never travel with the payment
+        /// data.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-
-            remove
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// Takes a snapshot of the handler list, so an unsubscribe racing with this call still
@@ -417,7 +384,7 @@ namespace WebServices100.Model.DataContract
         /// </summary>
         protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
         {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            PropertyChangedEventHandler propertyChanged = PropertyChanged;
             propertyChanged?.Invoke( this, eventArgs );
         }
     }

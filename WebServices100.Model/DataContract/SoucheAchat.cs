@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using System.Threading;
 
     /// <summary>
     /// Numbering series for purchase documents. Unlike the sales and internal series, its
@@ -12,12 +11,6 @@ namespace WebServices100.Model.DataContract
     [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
     public class SoucheAchat : INotifyPropertyChanged
     {
-        /// <summary>
-        /// Not part of the serialized contract. Listeners stay with the local instance.
-        /// </summary>
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
-
         private string _intitule;
 
         private bool _estValide;
@@ -133,35 +126,10 @@ namespace WebServices100.Model.DataContract
         }
 
         /// <summary>
-        /// Add and remove retry a compare-and-swap until the field still holds the list they
-        /// started from, so concurrent changes to subscriptions do not overwrite each other.
+        /// Not part of the serialized contract. Listeners stay with the local instance.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-
-            remove
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// Reads the field once into a local, so the null check and the invocation always act on
@@ -169,7 +137,7 @@ namespace WebServices100.Model.DataContract
         /// </summary>
         protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
         {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            PropertyChangedEventHandler propertyChanged = PropertyChanged;
             propertyChanged?.Invoke( this, eventArgs );
         }
     }

@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using System.Threading;
 
     /// <summary>
     /// Numbering series for internal documents. It has no journal codes, only a title, a validity
@@ -12,12 +11,6 @@ namespace WebServices100.Model.DataContract
     [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
     public class SoucheInterne : INotifyPropertyChanged
     {
-        /// <summary>
-        /// Not serialized, so that subscriptions stay local to the instance.
-        /// </summary>
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
-
         private string _intitule;
 
         private bool _estValide;
@@ -86,35 +79,10 @@ namespace WebServices100.Model.DataContract
         }
 
         /// <summary>
-        /// Compare-and-swap retry loop. Concurrent add and remove calls each rebuild from the
-        /// latest list instead of overwriting one another.
+        /// Not serialized, so that subscriptions stay local to the instance.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-
-            remove
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// Snapshot of the handler field taken before invoking, so it cannot become null between
@@ -122,7 +90,7 @@ namespace WebServices100.Model.DataContract
         /// </summary>
         protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
         {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            PropertyChangedEventHandler propertyChanged = PropertyChanged;
             propertyChanged?.Invoke( this, eventArgs );
         }
     }

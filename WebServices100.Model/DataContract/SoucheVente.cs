@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
     using System;
     using System.ComponentModel;
     using System.Runtime.Serialization;
-    using System.Threading;
 
     /// <summary>
     /// Numbering series for sales documents. It carries the same fields as the purchase series, but
@@ -12,12 +11,6 @@ namespace WebServices100.Model.DataContract
     [DataContract( Namespace = "http://www.vendor.example/WebServices100" )]
     public class SoucheVente : INotifyPropertyChanged
     {
-        /// <summary>
-        /// Kept out of serialization so that subscribers are never part of the exchanged data.
-        /// </summary>
-        [NonSerialized]
-        private PropertyChangedEventHandler _propertyChanged;
-
         private string _intitule;
 
         private bool _estValide;
@@ -131,35 +124,10 @@ namespace WebServices100.Model.DataContract
         }
 
         /// <summary>
-        /// Handler list updated without locking. Each attempt combines against a snapshot and
-        /// commits only if no other thread changed the field first, otherwise it retries.
+        /// Kept out of serialization so that subscribers are never part of the exchanged data.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            add
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-
-            remove
-            {
-                PropertyChangedEventHandler original;
-                PropertyChangedEventHandler current = _propertyChanged;
-                do
-                {
-                    original = current;
-                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove( original, value );
-                    current = Interlocked.CompareExchange( ref _propertyChanged, updated, original );
-                } while ( !ReferenceEquals( current, original ) );
-            }
-        }
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// The local copy keeps the null check and the call on one snapshot, so a handler removed
@@ -167,7 +135,7 @@ namespace WebServices100.Model.DataContract
         /// </summary>
         protected void OnPropertyChanged( PropertyChangedEventArgs eventArgs )
         {
-            PropertyChangedEventHandler propertyChanged = _propertyChanged;
+            PropertyChangedEventHandler propertyChanged = PropertyChanged;
             propertyChanged?.Invoke( this, eventArgs );
         }
     }
