@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
 	using System;
 	using System.Runtime.Serialization;
 	using System.ComponentModel;
-	using System.Threading;
 	
 	/// <summary>
 	/// Fixed fee carried by the service contract; the label plus three value/type pairs are
@@ -175,7 +174,7 @@ namespace WebServices100.Model.DataContract
 		{
 			// Copying the delegate to a local first means a handler removed on another thread
 			// between the null check and the call cannot cause a null dereference.
-			var changed = this.propertyChanged;
+			var changed = this.PropertyChanged;
 			if (changed == null)
 			{
 				return;
@@ -202,39 +201,7 @@ namespace WebServices100.Model.DataContract
 		/// object.
 		/// </summary>
 		[field: NonSerialized]
-		private PropertyChangedEventHandler propertyChanged;
-		
-		public event PropertyChangedEventHandler PropertyChanged
-		{
-			add
-			{
-				// Lock-free add: combine with the snapshot and publish only if no other thread
-				// replaced the field meanwhile; otherwise retry with the fresh value.
-				var oldHandler = this.propertyChanged;
-				PropertyChangedEventHandler lastHandler;
-				do
-				{
-					lastHandler = oldHandler;
-					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)global::System.Delegate.Combine(lastHandler, value);
-					oldHandler = Interlocked.CompareExchange(ref this.propertyChanged, newHandler, lastHandler);
-				}
-				while (!object.ReferenceEquals(oldHandler, lastHandler));
-			}
-			remove
-			{
-				// Lock-free remove, same retry loop as add; removing a handler that was never
-				// added leaves the list unchanged.
-				var oldHandler = this.propertyChanged;
-				PropertyChangedEventHandler lastHandler;
-				do
-				{
-					lastHandler = oldHandler;
-					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)global::System.Delegate.Remove(lastHandler, value);
-					oldHandler = Interlocked.CompareExchange(ref this.propertyChanged, newHandler, lastHandler);
-				}
-				while (!object.ReferenceEquals(oldHandler, lastHandler));
-			}
-		}
+		public event PropertyChangedEventHandler PropertyChanged;
 		
 		public FraisFixe()
 		{

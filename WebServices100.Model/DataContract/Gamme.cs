@@ -3,7 +3,6 @@ namespace WebServices100.Model.DataContract
 	using System;
 	using System.Runtime.Serialization;
 	using System.ComponentModel;
-	using System.Threading;
 	
 	/// <summary>
 	/// Range entry with a short identifier and a label, serialized in order 0 then 1.
@@ -58,7 +57,7 @@ namespace WebServices100.Model.DataContract
 		{
 			// Local copy guards against a concurrent unsubscribe emptying the field before the
 			// call.
-			var changed = this.propertyChanged;
+			var changed = this.PropertyChanged;
 			if (changed == null)
 			{
 				return;
@@ -74,38 +73,7 @@ namespace WebServices100.Model.DataContract
 		/// Subscribers are excluded from serialization.
 		/// </summary>
 		[field: NonSerialized]
-		private PropertyChangedEventHandler propertyChanged;
-		
-		public event PropertyChangedEventHandler PropertyChanged
-		{
-			add
-			{
-				// Compare-and-swap loop retries until the combined delegate is stored over the
-				// same snapshot it was built from.
-				var oldHandler = this.propertyChanged;
-				PropertyChangedEventHandler lastHandler;
-				do
-				{
-					lastHandler = oldHandler;
-					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)global::System.Delegate.Combine(lastHandler, value);
-					oldHandler = Interlocked.CompareExchange(ref this.propertyChanged, newHandler, lastHandler);
-				}
-				while (!object.ReferenceEquals(oldHandler, lastHandler));
-			}
-			remove
-			{
-				// Same compare-and-swap retry as add, using Delegate.Remove.
-				var oldHandler = this.propertyChanged;
-				PropertyChangedEventHandler lastHandler;
-				do
-				{
-					lastHandler = oldHandler;
-					PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)global::System.Delegate.Remove(lastHandler, value);
-					oldHandler = Interlocked.CompareExchange(ref this.propertyChanged, newHandler, lastHandler);
-				}
-				while (!object.ReferenceEquals(oldHandler, lastHandler));
-			}
-		}
+		public event PropertyChangedEventHandler PropertyChanged;
 		
 		public Gamme()
 		{
