@@ -20,7 +20,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // Ordinal comparison: a change of case or accent counts as a change and
 		                // raises PropertyChanged; setting the same text twice raises nothing.
 		                if (string.Equals(this.intitule, value, StringComparison.Ordinal))
@@ -29,7 +28,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.intitule = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Intitule)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Intitule)));
 		            }
 		        }
 		
@@ -45,7 +44,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // decimal.Equals compares by value, so 1.0 and 1.00 count as equal and no
 		                // notification is raised.
 		                if (decimal.Equals(this.valeur1, value))
@@ -54,7 +52,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.valeur1 = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Valeur1)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Valeur1)));
 		            }
 		        }
 		
@@ -71,7 +69,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // Equal enum values return early, so listeners only hear about real
 		                // changes.
 		                if (this.type1 == value)
@@ -80,7 +77,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.type1 = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Type1)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Type1)));
 		            }
 		        }
 		
@@ -96,14 +93,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (decimal.Equals(this.valeur2, value))
 		                {
 		                    return;
 		                }
 		
 		                this.valeur2 = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Valeur2)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Valeur2)));
 		            }
 		        }
 		
@@ -116,14 +112,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (this.type2 == value)
 		                {
 		                    return;
 		                }
 		
 		                this.type2 = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Type2)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Type2)));
 		            }
 		        }
 		
@@ -139,14 +134,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (decimal.Equals(this.valeur3, value))
 		                {
 		                    return;
 		                }
 		
 		                this.valeur3 = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Valeur3)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Valeur3)));
 		            }
 		        }
 		
@@ -159,14 +153,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (this.type3 == value)
 		                {
 		                    return;
 		                }
 		
 		                this.type3 = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Type3)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Type3)));
 		            }
 		        }
 		

@@ -19,7 +19,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // Same id returns early, so no PropertyChanged is raised.
 		                if (this.id == value)
 		                {
@@ -27,7 +26,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.id = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Id)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Id)));
 		            }
 		        }
 		
@@ -40,7 +39,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // Ordinal comparison: any character difference, case included, raises
 		                // PropertyChanged.
 		                if (string.Equals(this.intitule, value, StringComparison.Ordinal))
@@ -49,7 +47,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.intitule = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Intitule)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Intitule)));
 		            }
 		        }
 		

@@ -24,14 +24,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (this.id == value)
 		                {
 		                    return;
 		                }
 		
 		                this.id = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Id)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Id)));
 		            }
 		        }
 		
@@ -48,14 +47,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            protected set
 		            {
-		                var self = this;
 		                if (this.typeDocument == value)
 		                {
 		                    return;
 		                }
 		
 		                this.typeDocument = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.TypeDocument)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.TypeDocument)));
 		            }
 		        }
 		
@@ -72,14 +70,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            protected set
 		            {
-		                var self = this;
 		                if (this.domaine == value)
 		                {
 		                    return;
 		                }
 		
 		                this.domaine = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Domaine)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Domaine)));
 		            }
 		        }
 		
@@ -92,14 +89,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.numeroDocument, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.numeroDocument = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocument)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocument)));
 		            }
 		        }
 		
@@ -112,14 +108,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.numeroDocumentBC, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.numeroDocumentBC = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocumentBC)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocumentBC)));
 		            }
 		        }
 		
@@ -132,14 +127,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.numeroDocumentBL, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.numeroDocumentBL = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocumentBL)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocumentBL)));
 		            }
 		        }
 		
@@ -152,14 +146,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.numeroDocumentPL, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.numeroDocumentPL = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocumentPL)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroDocumentPL)));
 		            }
 		        }
 		
@@ -172,7 +165,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // DateTime.Equals compares ticks only, so the same instant with a
 		                // different Kind is not treated as a change.
 		                if (DateTime.Equals(this.date, value))
@@ -181,7 +173,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.date = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Date)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Date)));
 		            }
 		        }
 		
@@ -194,14 +186,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (DateTime.Equals(this.dateBC, value))
 		                {
 		                    return;
 		                }
 		
 		                this.dateBC = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateBC)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateBC)));
 		            }
 		        }
 		
@@ -214,14 +205,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (DateTime.Equals(this.dateBL, value))
 		                {
 		                    return;
 		                }
 		
 		                this.dateBL = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateBL)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateBL)));
 		            }
 		        }
 		
@@ -234,14 +224,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (DateTime.Equals(this.datePL, value))
 		                {
 		                    return;
 		                }
 		
 		                this.datePL = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DatePL)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DatePL)));
 		            }
 		        }
 		
@@ -254,14 +243,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (this.numeroLigne == value)
 		                {
 		                    return;
 		                }
 		
 		                this.numeroLigne = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroLigne)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.NumeroLigne)));
 		            }
 		        }
 		
@@ -274,14 +262,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.designation, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.designation = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Designation)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Designation)));
 		            }
 		        }
 		
@@ -294,14 +281,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.createur, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.createur = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Createur)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.Createur)));
 		            }
 		        }
 		
@@ -314,14 +300,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (DateTime.Equals(this.dateModification, value))
 		                {
 		                    return;
 		                }
 		
 		                this.dateModification = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateModification)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateModification)));
 		            }
 		        }
 		
@@ -334,7 +319,6 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                // object.Equals falls back to reference equality unless ListInfoLibre
 		                // overrides it, so a new list with the same content may still notify.
 		                if (object.Equals(this.infosLibres, value))
@@ -343,7 +327,7 @@ namespace WebServices100.Model.DataContract
 		                }
 		
 		                this.infosLibres = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.InfosLibres)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.InfosLibres)));
 		            }
 		        }
 		
@@ -356,14 +340,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (DateTime.Equals(this.dateCreation, value))
 		                {
 		                    return;
 		                }
 		
 		                this.dateCreation = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateCreation)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.DateCreation)));
 		            }
 		        }
 		
@@ -376,14 +359,13 @@ namespace WebServices100.Model.DataContract
 		            }
 		            set
 		            {
-		                var self = this;
 		                if (string.Equals(this.utilisateurCreateur, value, StringComparison.Ordinal))
 		                {
 		                    return;
 		                }
 		
 		                this.utilisateurCreateur = value;
-		                self.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.UtilisateurCreateur)));
+		                this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(this.UtilisateurCreateur)));
 		            }
 		        }
 		
