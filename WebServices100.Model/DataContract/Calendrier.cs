@@ -188,7 +188,7 @@ namespace WebServices100.Model.DataContract
             // The handler is read once into a local. A concurrent unsubscribe that empties the
             // list after the null check cannot cause a null call.
             System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
-            if ((handler != null))
+            if (handler != null)
             {
                 handler(this, eventArgs);
             }

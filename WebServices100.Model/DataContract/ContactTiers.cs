@@ -61,7 +61,7 @@ namespace WebServices100.Model.DataContract
             {
                 // Events fire only on a real change. Writing back an identical value stays silent,
                 // which keeps two-way bindings from echoing.
-                if ((this.idField.Equals(value) != true))
+                if (this.idField.Equals(value) != true)
                 {
                     this.idField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Id);
@@ -77,7 +77,7 @@ namespace WebServices100.Model.DataContract
             {
                 // The ordinal test treats case-only edits as changes, and null versus null as no
                 // change. Null versus an empty string counts as a change.
-                if ((string.Equals(this.numeroTiersField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.numeroTiersField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.numeroTiersField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.NumeroTiers);
@@ -91,7 +91,7 @@ namespace WebServices100.Model.DataContract
             get { return this.idTypeContactField; }
             set
             {
-                if ((this.idTypeContactField.Equals(value) != true))
+                if (this.idTypeContactField.Equals(value) != true)
                 {
                     this.idTypeContactField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.IdTypeContact);
@@ -105,7 +105,7 @@ namespace WebServices100.Model.DataContract
             get { return this.idServiceContactField; }
             set
             {
-                if ((this.idServiceContactField.Equals(value) != true))
+                if (this.idServiceContactField.Equals(value) != true)
                 {
                     this.idServiceContactField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.IdServiceContact);
@@ -121,7 +121,7 @@ namespace WebServices100.Model.DataContract
             {
                 // Comparing enum values by value means casting the same number to Civilite again
                 // raises nothing.
-                if ((this.civiliteField.Equals(value) != true))
+                if (this.civiliteField.Equals(value) != true)
                 {
                     this.civiliteField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Civilite);
@@ -135,7 +135,7 @@ namespace WebServices100.Model.DataContract
             get { return this.nomField; }
             set
             {
-                if ((string.Equals(this.nomField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.nomField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.nomField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Nom);
@@ -149,7 +149,7 @@ namespace WebServices100.Model.DataContract
             get { return this.prenomField; }
             set
             {
-                if ((string.Equals(this.prenomField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.prenomField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.prenomField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Prenom);
@@ -163,7 +163,7 @@ namespace WebServices100.Model.DataContract
             get { return this.fonctionField; }
             set
             {
-                if ((string.Equals(this.fonctionField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.fonctionField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.fonctionField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Fonction);
@@ -177,7 +177,7 @@ namespace WebServices100.Model.DataContract
             get { return this.telephoneField; }
             set
             {
-                if ((string.Equals(this.telephoneField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.telephoneField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.telephoneField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Telephone);
@@ -191,7 +191,7 @@ namespace WebServices100.Model.DataContract
             get { return this.gsmField; }
             set
             {
-                if ((string.Equals(this.gsmField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.gsmField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.gsmField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Gsm);
@@ -205,7 +205,7 @@ namespace WebServices100.Model.DataContract
             get { return this.faxField; }
             set
             {
-                if ((string.Equals(this.faxField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.faxField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.faxField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Fax);
@@ -219,7 +219,7 @@ namespace WebServices100.Model.DataContract
             get { return this.emailField; }
             set
             {
-                if ((string.Equals(this.emailField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.emailField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.emailField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Email);
@@ -233,7 +233,7 @@ namespace WebServices100.Model.DataContract
             get { return this.linkedInField; }
             set
             {
-                if ((string.Equals(this.linkedInField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.linkedInField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.linkedInField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.LinkedIn);
@@ -247,7 +247,7 @@ namespace WebServices100.Model.DataContract
             get { return this.facebookField; }
             set
             {
-                if ((string.Equals(this.facebookField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.facebookField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.facebookField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Facebook);
@@ -261,7 +261,7 @@ namespace WebServices100.Model.DataContract
             get { return this.skypeField; }
             set
             {
-                if ((string.Equals(this.skypeField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.skypeField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.skypeField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Skype);
@@ -275,7 +275,7 @@ namespace WebServices100.Model.DataContract
             get { return this.createurField; }
             set
             {
-                if ((string.Equals(this.createurField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.createurField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.createurField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Createur);
@@ -291,7 +291,7 @@ namespace WebServices100.Model.DataContract
             {
                 // DateTime equality uses ticks alone. Re-setting the same moment with another Kind
                 // is ignored and the stored Kind stays as before.
-                if ((this.dateModificationField.Equals(value) != true))
+                if (this.dateModificationField.Equals(value) != true)
                 {
                     this.dateModificationField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.DateModification);
@@ -305,7 +305,7 @@ namespace WebServices100.Model.DataContract
             get { return this.dateCreationField; }
             set
             {
-                if ((this.dateCreationField.Equals(value) != true))
+                if (this.dateCreationField.Equals(value) != true)
                 {
                     this.dateCreationField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.DateCreation);
@@ -319,7 +319,7 @@ namespace WebServices100.Model.DataContract
             get { return this.utilisateurCreateurField; }
             set
             {
-                if ((string.Equals(this.utilisateurCreateurField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.utilisateurCreateurField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.utilisateurCreateurField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.UtilisateurCreateur);
@@ -335,7 +335,7 @@ namespace WebServices100.Model.DataContract
             {
                 // CbMarq is compared like the other integers. Only a different number raises the
                 // event.
-                if ((this.cbMarqField.Equals(value) != true))
+                if (this.cbMarqField.Equals(value) != true)
                 {
                     this.cbMarqField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.CbMarq);
@@ -354,7 +354,7 @@ namespace WebServices100.Model.DataContract
             // The handler is copied to a local before the null test. An unsubscribe on another
             // thread cannot then make the call hit null.
             System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
-            if ((handler != null))
+            if (handler != null)
             {
                 handler(this, eventArgs);
             }

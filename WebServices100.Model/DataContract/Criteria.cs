@@ -29,7 +29,7 @@ namespace WebServices100.Model.DataContract
         protected void RaisePropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
         {
             System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
-            if ((handler != null))
+            if (handler != null)
             {
                 handler(this, eventArgs);
             }

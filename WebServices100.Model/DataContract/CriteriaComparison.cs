@@ -93,7 +93,7 @@ namespace WebServices100.Model.DataContract
             get { return this.fieldNameField; }
             set
             {
-                if ((string.Equals(this.fieldNameField, value, System.StringComparison.Ordinal) != true))
+                if (string.Equals(this.fieldNameField, value, System.StringComparison.Ordinal) != true)
                 {
                     this.fieldNameField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.FieldName);
@@ -107,7 +107,7 @@ namespace WebServices100.Model.DataContract
             get { return this.operatorField; }
             set
             {
-                if ((this.operatorField.Equals(value) != true))
+                if (this.operatorField.Equals(value) != true)
                 {
                     this.operatorField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Operator);
@@ -123,7 +123,7 @@ namespace WebServices100.Model.DataContract
             {
                 // object.Equals compares boxed values by type and value. An int 5 replacing an int
                 // 5 raises nothing, but an int 5 replacing a long 5 counts as a change.
-                if ((object.Equals(this.valueField, value) != true))
+                if (object.Equals(this.valueField, value) != true)
                 {
                     this.valueField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.Value);
@@ -140,7 +140,7 @@ namespace WebServices100.Model.DataContract
             set
             {
                 // Only a real flip of the flag raises the event.
-                if ((this.caseSensitiveField.Equals(value) != true))
+                if (this.caseSensitiveField.Equals(value) != true)
                 {
                     this.caseSensitiveField = value;
                     this.RaisePropertyChanged(PropertyChangedEventArgsCache.CaseSensitive);
