@@ -61,12 +61,7 @@ namespace WebServices100.Model.DataContract
         decimal _taux2;
         decimal _taux3;
         int _idEmplacement;
-        /// <summary>
-        /// The field name carries an accented letter while the property is spelled
-        /// TexteSupplementaire; only the property name is used as the serialized member name, so
-        /// renaming the field does not change the contract.
-        /// </summary>
-        string _texteSupplémentaire;
+        string _texteSupplementaire;
         string _numLotSerie;
         string _complementLotSerie;
         DateTime _datePeremption;
@@ -629,11 +624,11 @@ namespace WebServices100.Model.DataContract
         [DataMember(Order = 57)]
         public string TexteSupplementaire
         {
-            get { return _texteSupplémentaire; }
+            get { return _texteSupplementaire; }
             set
             {
-                if (String.Equals(_texteSupplémentaire, value)) return;
-                _texteSupplémentaire = value;
+                if (String.Equals(_texteSupplementaire, value)) return;
+                _texteSupplementaire = value;
                 this.RaisePropertyChanged(LigneArticle.Properties.TexteSupplementaire);
             }
         }
