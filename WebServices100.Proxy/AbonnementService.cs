@@ -17,17 +17,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public AbonnementService()
         {
-            channel = ClientHelper.Instance.Createchannel<IAbonnementService>();
+            channel = ClientHelper.Instance.CreateChannel<IAbonnementService>();
         }
 
         public AbonnementService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IAbonnementService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IAbonnementService>(adresse);
         }
 
         public AbonnementService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IAbonnementService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IAbonnementService>(adresse, token);
         }
 
         /// <summary>

@@ -18,17 +18,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public AdresseLivraisonService()
         {
-            channel = ClientHelper.Instance.Createchannel<IAdresseLivraisonService>();
+            channel = ClientHelper.Instance.CreateChannel<IAdresseLivraisonService>();
         }
 
         public AdresseLivraisonService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IAdresseLivraisonService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IAdresseLivraisonService>(adresse);
         }
 
         public AdresseLivraisonService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IAdresseLivraisonService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IAdresseLivraisonService>(adresse, token);
         }
 
         /// <summary>

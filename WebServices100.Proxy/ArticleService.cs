@@ -16,18 +16,18 @@ namespace WebServices100.Proxy
 
         public ArticleService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<IArticleService>();
+            this.channel = ClientHelper.Instance.CreateChannel<IArticleService>();
         }
 
         public ArticleService(string adresse)
         {
             // An empty string is sent as the token when only an address is given.
-            this.channel = ClientHelper.Instance.Createchannel<IArticleService>(adresse, "");
+            this.channel = ClientHelper.Instance.CreateChannel<IArticleService>(adresse, "");
         }
 
         public ArticleService(string adresse,string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<IArticleService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<IArticleService>(adresse, token);
         }
 
         public bool Delete(string reference)

@@ -14,11 +14,11 @@ using WebServices100.ServiceContracts.ServiceContract;
         private WebServices100.ServiceContracts.ServiceContract.IBanqueService channel;
 
         /// <summary>
-        /// Endpoint taken from configuration; see the parameterless Createchannel.
+        /// Endpoint taken from configuration; see the parameterless CreateChannel.
         /// </summary>
         public BanqueService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IBanqueService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IBanqueService>();
         }
 
         /// <summary>
@@ -26,12 +26,12 @@ using WebServices100.ServiceContracts.ServiceContract;
         /// </summary>
         public BanqueService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IBanqueService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IBanqueService>(adresse);
         }
 
         public BanqueService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IBanqueService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IBanqueService>(adresse, token);
         }
 
         public WebServices100.Model.DataContract.Banque BanquesAbrege(string abrege)

@@ -15,12 +15,12 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public BanqueTiersService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IBanqueTiersService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IBanqueTiersService>();
         }
 
         public BanqueTiersService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IBanqueTiersService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IBanqueTiersService>(adresse);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ using WebServices100.ServiceContracts.ServiceContract;
         /// </summary>
         public BanqueTiersService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IBanqueTiersService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IBanqueTiersService>(adresse, token);
         }
 
         public System.Collections.Generic.List<WebServices100.Model.DataContract.BanqueTiers> BanquesTiersByNum(string numeroTiers)

@@ -20,19 +20,19 @@ namespace WebServices100.Proxy
       {
          // Without an address, the channel settings come from whatever defaults ClientHelper
          // applies.
-         this.channel = ClientHelper.Instance.Createchannel<ICalendrierService>();
+         this.channel = ClientHelper.Instance.CreateChannel<ICalendrierService>();
       }
 
       public CalendrierService(string adresse)
       {
          // An empty token is passed here, so this overload and the two-argument one with "" open
          // the same kind of channel.
-         this.channel = ClientHelper.Instance.Createchannel<ICalendrierService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<ICalendrierService>(adresse,"");
       }
 
       public CalendrierService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<ICalendrierService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<ICalendrierService>(adresse,token);
       }
 
       #region

@@ -18,17 +18,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public CategorieComptableService()
         {
-            channel = ClientHelper.Instance.Createchannel<ICategorieComptableService>();
+            channel = ClientHelper.Instance.CreateChannel<ICategorieComptableService>();
         }
 
         public CategorieComptableService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<ICategorieComptableService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<ICategorieComptableService>(adresse);
         }
 
         public CategorieComptableService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<ICategorieComptableService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<ICategorieComptableService>(adresse, token);
         }
 
         /// <summary>

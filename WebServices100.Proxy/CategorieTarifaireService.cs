@@ -16,17 +16,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public CategorieTarifaireService()
         {
-            channel = ClientHelper.Instance.Createchannel<ICategorieTarifaireService>();
+            channel = ClientHelper.Instance.CreateChannel<ICategorieTarifaireService>();
         }
 
         public CategorieTarifaireService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<ICategorieTarifaireService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<ICategorieTarifaireService>(adresse);
         }
 
         public CategorieTarifaireService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<ICategorieTarifaireService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<ICategorieTarifaireService>(adresse, token);
         }
 
         public List<CategorieTarifaire> CategorieTarifaires()

@@ -47,18 +47,18 @@ namespace WebServices100.Proxy
         /// This overload takes no binding or address: the client endpoint of contract T comes from
         /// the caller's configuration.
         /// </summary>
-        public T Createchannel<T>()
+        public T CreateChannel<T>()
         {
             ChannelFactory<T> channel = new ChannelFactory<T>("*");
             return channel.CreateChannel();
         }
 
-        public T Createchannel<T>(string address, string token = "")
+        public T CreateChannel<T>(string address, string token = "")
         {
             return PrivateCreateChannel<T>(address, token, GetBasicHttpBinding());
         }
 
-        public T CreatechannelStreamed<T>(string address, string token = "")
+        public T CreateChannelStreamed<T>(string address, string token = "")
         {
             return PrivateCreateChannel<T>(address, token, GetBasicHttpBindingStreamed());
         }

@@ -16,18 +16,18 @@ namespace WebServices100.Proxy
 
         public CollaborateurService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<ICollaborateurService>();
+            this.channel = ClientHelper.Instance.CreateChannel<ICollaborateurService>();
         }
 
         public CollaborateurService(string adresse)
         {
             // An empty string is sent as the token when only an address is given.
-            this.channel = ClientHelper.Instance.Createchannel<ICollaborateurService>(adresse, "");
+            this.channel = ClientHelper.Instance.CreateChannel<ICollaborateurService>(adresse, "");
         }
 
         public CollaborateurService(string adresse,string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<ICollaborateurService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<ICollaborateurService>(adresse, token);
         }
 
         /// <summary>

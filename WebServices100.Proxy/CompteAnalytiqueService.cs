@@ -14,17 +14,17 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public CompteAnalytiqueService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteAnalytiqueService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteAnalytiqueService>();
         }
 
         public CompteAnalytiqueService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteAnalytiqueService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteAnalytiqueService>(adresse);
         }
 
         public CompteAnalytiqueService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteAnalytiqueService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteAnalytiqueService>(adresse, token);
         }
 
         public System.Collections.Generic.List<WebServices100.Model.DataContract.CompteAnalytique> CompteAnalytiques(int pageNumber = 0, int rowsPerPage = 0)

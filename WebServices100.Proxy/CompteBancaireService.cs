@@ -15,17 +15,17 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public CompteBancaireService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteBancaireService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteBancaireService>();
         }
 
         public CompteBancaireService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteBancaireService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteBancaireService>(adresse);
         }
 
         public CompteBancaireService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteBancaireService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteBancaireService>(adresse, token);
         }
 
         /// <summary>

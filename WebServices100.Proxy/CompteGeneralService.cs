@@ -14,17 +14,17 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public CompteGeneralService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteGeneralService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteGeneralService>();
         }
 
         public CompteGeneralService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteGeneralService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteGeneralService>(adresse);
         }
 
         public CompteGeneralService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.ICompteGeneralService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.ICompteGeneralService>(adresse, token);
         }
 
         /// <summary>

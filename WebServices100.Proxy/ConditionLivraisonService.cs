@@ -16,17 +16,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public ConditionLivraisonService()
         {
-            channel = ClientHelper.Instance.Createchannel<IConditionLivraisonService>();
+            channel = ClientHelper.Instance.CreateChannel<IConditionLivraisonService>();
         }
 
         public ConditionLivraisonService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IConditionLivraisonService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IConditionLivraisonService>(adresse);
         }
 
         public ConditionLivraisonService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IConditionLivraisonService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IConditionLivraisonService>(adresse, token);
         }
 
         public List<ConditionLivraison> ConditionsLivraison()

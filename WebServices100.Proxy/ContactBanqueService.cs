@@ -14,17 +14,17 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public ContactBanqueService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IContactBanqueService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IContactBanqueService>();
         }
 
         public ContactBanqueService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IContactBanqueService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IContactBanqueService>(adresse);
         }
 
         public ContactBanqueService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IContactBanqueService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IContactBanqueService>(adresse, token);
         }
 
         public System.Collections.Generic.List<WebServices100.Model.DataContract.ContactBanque> ContactsBanque(int pageNumber = 0, int rowsPerPage = 0)

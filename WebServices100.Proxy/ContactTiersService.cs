@@ -17,18 +17,18 @@ namespace WebServices100.Proxy
 
       public ContactTiersService()
       {
-         this.channel = ClientHelper.Instance.Createchannel<IContactTiersService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IContactTiersService>();
       }
 
       public ContactTiersService(string adresse)
       {
          // An empty token is sent when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<IContactTiersService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<IContactTiersService>(adresse,"");
       }
 
       public ContactTiersService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<IContactTiersService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<IContactTiersService>(adresse,token);
       }
 
       #region

@@ -13,18 +13,18 @@ namespace WebServices100.Proxy
       public DatabaseStructureService()
       {
          // Without an address, the channel uses whatever defaults ClientHelper applies.
-         this.channel = ClientHelper.Instance.Createchannel<IDatabaseStructureService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IDatabaseStructureService>();
       }
 
       public DatabaseStructureService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<IDatabaseStructureService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<IDatabaseStructureService>(adresse,"");
       }
 
       public DatabaseStructureService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<IDatabaseStructureService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<IDatabaseStructureService>(adresse,token);
       }
 
       #region

@@ -23,19 +23,19 @@ namespace WebServices100.Proxy
         {
             // With no arguments, the channel is built by ClientHelper from its own defaults, not
             // from any address given here.
-            this.channel = ClientHelper.Instance.Createchannel<IDocumentService>();
+            this.channel = ClientHelper.Instance.CreateChannel<IDocumentService>();
         }
 
         public DocumentService(string adresse)
         {
             // An empty string is passed as the token, so this overload and the two-argument one
             // with "" as token build the same channel.
-            this.channel = ClientHelper.Instance.Createchannel<IDocumentService>(adresse,"");
+            this.channel = ClientHelper.Instance.CreateChannel<IDocumentService>(adresse,"");
         }
 
         public DocumentService(string adresse,string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<IDocumentService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<IDocumentService>(adresse, token);
         }
 
         public Document GetDocument(TypeDocument typeDocument, string numeroDocument)

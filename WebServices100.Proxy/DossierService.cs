@@ -14,17 +14,17 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public DossierService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IDossierService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IDossierService>();
         }
 
         public DossierService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IDossierService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IDossierService>(adresse);
         }
 
         public DossierService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IDossierService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IDossierService>(adresse, token);
         }
 
         public WebServices100.Model.DataContract.Devise DeviseDossier()

@@ -15,17 +15,17 @@ using WebServices100.ServiceContracts.ServiceContract;
 
         public EcritureService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IEcritureService>();
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IEcritureService>();
         }
 
         public EcritureService(string adresse)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IEcritureService>(adresse);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IEcritureService>(adresse);
         }
 
         public EcritureService(string adresse, string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<WebServices100.ServiceContracts.ServiceContract.IEcritureService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<WebServices100.ServiceContracts.ServiceContract.IEcritureService>(adresse, token);
         }
 
         public bool DeleteAnalytique(int idEcriture)

@@ -15,18 +15,18 @@ namespace WebServices100.Proxy
 
         public FamilleService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<IFamilleService>();
+            this.channel = ClientHelper.Instance.CreateChannel<IFamilleService>();
         }
 
         public FamilleService(string adresse)
         {
             // An empty string is sent as the token when only an address is given.
-            this.channel = ClientHelper.Instance.Createchannel<IFamilleService>(adresse, "");
+            this.channel = ClientHelper.Instance.CreateChannel<IFamilleService>(adresse, "");
         }
 
         public FamilleService(string adresse,string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<IFamilleService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<IFamilleService>(adresse, token);
         }
 
         public Famille FamillesCode(string code)

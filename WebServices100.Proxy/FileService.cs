@@ -18,18 +18,18 @@ namespace WebServices100.Proxy
       {
          // This channel is not the streamed kind, unlike the two constructors that take an
          // address.
-         this.channel = ClientHelper.Instance.Createchannel<IFileService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IFileService>();
       }
 
       public FileService(string adresse)
       {
          // Streamed channel so the Stream-returning calls can carry file content.
-         this.channel = ClientHelper.Instance.CreatechannelStreamed<IFileService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannelStreamed<IFileService>(adresse,"");
       }
 
       public FileService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.CreatechannelStreamed<IFileService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannelStreamed<IFileService>(adresse,token);
       }
 
       #region

@@ -18,18 +18,18 @@ namespace WebServices100.Proxy
       public InfoLibreService()
       {
          // Without an address, the channel uses whatever defaults ClientHelper applies.
-         this.channel = ClientHelper.Instance.Createchannel<IInfoLibreService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IInfoLibreService>();
       }
 
       public InfoLibreService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<IInfoLibreService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<IInfoLibreService>(adresse,"");
       }
 
       public InfoLibreService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<IInfoLibreService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<IInfoLibreService>(adresse,token);
       }
 
       #region

@@ -15,18 +15,18 @@ namespace WebServices100.Proxy
 
         public ModeExpeditionService()
         {
-            this.channel = ClientHelper.Instance.Createchannel<IModeExpeditionService>();
+            this.channel = ClientHelper.Instance.CreateChannel<IModeExpeditionService>();
         }
 
         public ModeExpeditionService(string adresse)
         {
             // An empty string is sent as the token when only an address is given.
-            this.channel = ClientHelper.Instance.Createchannel<IModeExpeditionService>(adresse,"");
+            this.channel = ClientHelper.Instance.CreateChannel<IModeExpeditionService>(adresse,"");
         }
 
         public ModeExpeditionService(string adresse,string token)
         {
-            this.channel = ClientHelper.Instance.Createchannel<IModeExpeditionService>(adresse, token);
+            this.channel = ClientHelper.Instance.CreateChannel<IModeExpeditionService>(adresse, token);
         }
 
         public ModeExpedition GetByIndice(short indice)

@@ -17,17 +17,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public ModeleReglementService()
         {
-            channel = ClientHelper.Instance.Createchannel<IModeleReglementService>();
+            channel = ClientHelper.Instance.CreateChannel<IModeleReglementService>();
         }
 
         public ModeleReglementService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IModeleReglementService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IModeleReglementService>(adresse);
         }
 
         public ModeleReglementService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IModeleReglementService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IModeleReglementService>(adresse, token);
         }
 
         /// <summary>

@@ -16,17 +16,17 @@ namespace WebServices100.Proxy
         /// </summary>
         public PaysService()
         {
-            channel = ClientHelper.Instance.Createchannel<IPaysService>();
+            channel = ClientHelper.Instance.CreateChannel<IPaysService>();
         }
 
         public PaysService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IPaysService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IPaysService>(adresse);
         }
 
         public PaysService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IPaysService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IPaysService>(adresse, token);
         }
 
         /// <summary>

@@ -14,18 +14,18 @@ namespace WebServices100.Proxy
       public PeriodiciteService()
       {
          // The parameterless constructor uses a non-streamed channel.
-         this.channel = ClientHelper.Instance.Createchannel<IPeriodiciteService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IPeriodiciteService>();
       }
 
       public PeriodiciteService(string adresse)
       {
          // Streamed channel with an empty token, although no method here returns a Stream.
-         this.channel = ClientHelper.Instance.CreatechannelStreamed<IPeriodiciteService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannelStreamed<IPeriodiciteService>(adresse,"");
       }
 
       public PeriodiciteService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.CreatechannelStreamed<IPeriodiciteService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannelStreamed<IPeriodiciteService>(adresse,token);
       }
 
       #region

@@ -13,19 +13,19 @@ namespace WebServices100.Proxy
 
       public RisqueService()
       {
-         this.channel = ClientHelper.Instance.Createchannel<IRisqueService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IRisqueService>();
       }
 
       public RisqueService(string adresse)
       {
          // Streamed channel with an empty token, though every result here is a list or a single
          // object.
-         this.channel = ClientHelper.Instance.CreatechannelStreamed<IRisqueService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannelStreamed<IRisqueService>(adresse,"");
       }
 
       public RisqueService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.CreatechannelStreamed<IRisqueService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannelStreamed<IRisqueService>(adresse,token);
       }
 
       #region

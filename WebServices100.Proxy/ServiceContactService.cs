@@ -14,18 +14,18 @@ namespace WebServices100.Proxy
       public ServiceContactService()
       {
          // Without an address, the channel uses whatever defaults ClientHelper applies.
-         this.channel = ClientHelper.Instance.Createchannel<IServiceContactService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IServiceContactService>();
       }
 
       public ServiceContactService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<IServiceContactService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<IServiceContactService>(adresse,"");
       }
 
       public ServiceContactService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<IServiceContactService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<IServiceContactService>(adresse,token);
       }
 
       #region

@@ -14,18 +14,18 @@ namespace WebServices100.Proxy
 
       public SqlService()
       {
-         this.channel = ClientHelper.Instance.Createchannel<ISqlService>();
+         this.channel = ClientHelper.Instance.CreateChannel<ISqlService>();
       }
 
       public SqlService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<ISqlService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<ISqlService>(adresse,"");
       }
 
       public SqlService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<ISqlService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<ISqlService>(adresse,token);
       }
 
       #region

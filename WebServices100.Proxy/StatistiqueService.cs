@@ -14,18 +14,18 @@ namespace WebServices100.Proxy
 
       public StatistiqueService()
       {
-         this.channel = ClientHelper.Instance.Createchannel<IStatistiqueService>();
+         this.channel = ClientHelper.Instance.CreateChannel<IStatistiqueService>();
       }
 
       public StatistiqueService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<IStatistiqueService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<IStatistiqueService>(adresse,"");
       }
 
       public StatistiqueService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<IStatistiqueService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<IStatistiqueService>(adresse,token);
       }
 
       #region

@@ -18,18 +18,18 @@ namespace WebServices100.Proxy
 
       public TiersService()
       {
-         this.channel = ClientHelper.Instance.Createchannel<ITiersService>();
+         this.channel = ClientHelper.Instance.CreateChannel<ITiersService>();
       }
 
       public TiersService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<ITiersService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<ITiersService>(adresse,"");
       }
       
       public TiersService(string adresse, string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<ITiersService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<ITiersService>(adresse,token);
       }
 
       #region

@@ -14,18 +14,18 @@ namespace WebServices100.Proxy
       public TypeContactService()
       {
          // Without an address, the channel uses whatever defaults ClientHelper applies.
-         this.channel = ClientHelper.Instance.Createchannel<ITypeContactService>();
+         this.channel = ClientHelper.Instance.CreateChannel<ITypeContactService>();
       }
 
       public TypeContactService(string adresse)
       {
          // Empty token when only an address is given.
-         this.channel = ClientHelper.Instance.Createchannel<ITypeContactService>(adresse,"");
+         this.channel = ClientHelper.Instance.CreateChannel<ITypeContactService>(adresse,"");
       }
 
       public TypeContactService(string adresse,string token)
       {
-         this.channel = ClientHelper.Instance.Createchannel<ITypeContactService>(adresse,token);
+         this.channel = ClientHelper.Instance.CreateChannel<ITypeContactService>(adresse,token);
       }
 
       #region

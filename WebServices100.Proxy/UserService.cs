@@ -16,12 +16,12 @@ namespace WebServices100.Proxy
         /// </summary>
         public UserService()
         {
-            channel = ClientHelper.Instance.Createchannel<IUserService>();
+            channel = ClientHelper.Instance.CreateChannel<IUserService>();
         }
 
         public UserService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IUserService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IUserService>(adresse);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace WebServices100.Proxy
         /// </summary>
         public UserService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IUserService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IUserService>(adresse, token);
         }
 
         /// <summary>

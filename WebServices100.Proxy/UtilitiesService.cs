@@ -22,7 +22,7 @@ namespace WebServices100.Proxy
         /// </summary>
         public UtilitiesService()
         {
-            channel = ClientHelper.Instance.Createchannel<IUtilitiesService>();
+            channel = ClientHelper.Instance.CreateChannel<IUtilitiesService>();
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace WebServices100.Proxy
         /// </summary>
         public UtilitiesService(string adresse)
         {
-            channel = ClientHelper.Instance.Createchannel<IUtilitiesService>(adresse);
+            channel = ClientHelper.Instance.CreateChannel<IUtilitiesService>(adresse);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace WebServices100.Proxy
         /// </summary>
         public UtilitiesService(string adresse, string token)
         {
-            channel = ClientHelper.Instance.Createchannel<IUtilitiesService>(adresse, token);
+            channel = ClientHelper.Instance.CreateChannel<IUtilitiesService>(adresse, token);
         }
 
         /// <summary>
