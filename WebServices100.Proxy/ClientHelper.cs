@@ -84,10 +84,10 @@ namespace WebServices100.Proxy
         /// Open and close are capped at one minute; send and receive allow ten minutes each for
         /// long calls.
         /// </summary>
-        private static TimeSpan CloseTimeout = TimeSpan.FromMinutes(sbyte.Parse("1"));
-        private static TimeSpan OpenTimeout = TimeSpan.FromMinutes(sbyte.Parse("1"));
-        private static TimeSpan ReceiveTimeout = TimeSpan.FromMinutes(sbyte.Parse("10"));
-        private static TimeSpan SendTimeout = TimeSpan.FromMinutes(sbyte.Parse("10"));
+        private static TimeSpan CloseTimeout = TimeSpan.FromMinutes(1);
+        private static TimeSpan OpenTimeout = TimeSpan.FromMinutes(1);
+        private static TimeSpan ReceiveTimeout = TimeSpan.FromMinutes(10);
+        private static TimeSpan SendTimeout = TimeSpan.FromMinutes(10);
 
         private BasicHttpBinding GetBasicHttpBinding()
         {
@@ -101,15 +101,15 @@ namespace WebServices100.Proxy
                 SendTimeout = ClientHelper.SendTimeout,
                 BypassProxyOnLocal = false,
                 HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
-                MaxBufferPoolSize = 2147483647,
-                MaxReceivedMessageSize = 2147483647,
+                MaxBufferPoolSize = int.MaxValue,
+                MaxReceivedMessageSize = int.MaxValue,
                 TextEncoding = System.Text.Encoding.UTF8,
                 ReaderQuotas = {
                 MaxDepth = 32,
-                MaxArrayLength = 2147483647,
-                MaxStringContentLength = 2147483647,
-                MaxBytesPerRead = 2147483647,
-                MaxNameTableCharCount = 2147483647
+                MaxArrayLength = int.MaxValue,
+                MaxStringContentLength = int.MaxValue,
+                MaxBytesPerRead = int.MaxValue,
+                MaxNameTableCharCount = int.MaxValue
                 }
             };
         }
@@ -128,15 +128,15 @@ namespace WebServices100.Proxy
                 SendTimeout = ClientHelper.SendTimeout,
                 BypassProxyOnLocal = false,
                 HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
-                MaxBufferPoolSize = 2147483647,
-                MaxReceivedMessageSize = 2147483647,
+                MaxBufferPoolSize = int.MaxValue,
+                MaxReceivedMessageSize = int.MaxValue,
                 TransferMode = TransferMode.Streamed,
                 ReaderQuotas = {
                 MaxDepth = 32,
-                MaxArrayLength = 2147483647,
-                MaxStringContentLength = 2147483647,
-                MaxBytesPerRead =2147483647,
-                MaxNameTableCharCount = 2147483647
+                MaxArrayLength = int.MaxValue,
+                MaxStringContentLength = int.MaxValue,
+                MaxBytesPerRead =int.MaxValue,
+                MaxNameTableCharCount = int.MaxValue
                 }
             };
 
@@ -151,15 +151,15 @@ namespace WebServices100.Proxy
                 ReceiveTimeout = ClientHelper.ReceiveTimeout,
                 SendTimeout = ClientHelper.SendTimeout,
                 HostNameComparisonMode = HostNameComparisonMode.StrongWildcard,
-                MaxBufferPoolSize = 2147483647,
-                MaxReceivedMessageSize = 2147483647,
+                MaxBufferPoolSize = int.MaxValue,
+                MaxReceivedMessageSize = int.MaxValue,
                 TransferMode = TransferMode.Streamed,
                 ReaderQuotas = {
                 MaxDepth = 32,
-                MaxArrayLength = 2147483647,
-                MaxStringContentLength = 2147483647,
-                MaxBytesPerRead =2147483647,
-                MaxNameTableCharCount = 2147483647
+                MaxArrayLength = int.MaxValue,
+                MaxStringContentLength = int.MaxValue,
+                MaxBytesPerRead =int.MaxValue,
+                MaxNameTableCharCount = int.MaxValue
                 }
             };
         }
