@@ -49,8 +49,8 @@ namespace WebServices100.Proxy
         /// </summary>
         public T CreateChannel<T>()
         {
-            ChannelFactory<T> channel = new ChannelFactory<T>("*");
-            return channel.CreateChannel();
+            ChannelFactory<T> factory = new ChannelFactory<T>("*");
+            return factory.CreateChannel();
         }
 
         public T CreateChannel<T>(string address, string token = "")
@@ -70,14 +70,14 @@ namespace WebServices100.Proxy
             // path segment instead.
             address = address.TrimEnd(new char[] { '/' }) + "/";
             var uriAdresse = new Uri(new Uri(address), Path.Combine(typeof(T).Name.Substring(1), "soap"));
-            ChannelFactory<T> channel = new ChannelFactory<T>(httpBinding, uriAdresse.ToString());
+            ChannelFactory<T> factory = new ChannelFactory<T>(httpBinding, uriAdresse.ToString());
             
             // A null or empty token adds no behavior, so no token is sent at all.
             if (!string.IsNullOrEmpty(token))
-                channel.Endpoint.EndpointBehaviors.Add(new TokenEndpointBehavior(token));
+                factory.Endpoint.EndpointBehaviors.Add(new TokenEndpointBehavior(token));
             
             // Each call builds a new ChannelFactory; the factory is not cached or closed here.
-            return channel.CreateChannel();
+            return factory.CreateChannel();
         }
 
         /// <summary>
