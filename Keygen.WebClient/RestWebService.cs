@@ -83,8 +83,7 @@ namespace Keygen.WebClient
       // CheckResponse.
       if (response.StatusCode == HttpStatusCode.NotFound) return null;
 
-      var json = GetJson(response);
-      return json;
+      return GetJson(response);
     }
 
     protected T ExecuteJson<T>(IRestRequest request, string field = null) where T : class
